@@ -1,0 +1,828 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using System.Drawing.Drawing2D;
+using Microsoft.VisualC;
+using Microsoft.Win32;
+
+
+namespace gloplug
+{
+	public partial class Form1 : System.Windows.Forms.Form
+	{
+		private void openToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+
+		}
+
+		private void saveToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+
+		}
+
+		unsafe private void configurationToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			// Only one config dialog exists at a time. The flag is set here and is expected to be
+			// cleared when the dialog closes.
+			if(globaldata->bConfigDialogUp)
+			{
+				gpc.Activate();
+				gpc.BringToFront();
+				MessageBox.Show("It's out there.  Probably on the taskbar.", "Oops!", MessageBoxButtons.OK);
+			}
+			else
+			{
+				gpc = new gloplugconfig();
+				globaldata->bConfigDialogUp = true;
+
+				//Set up  Config Data.
+				gpc.globaldata = globaldata;
+				gpc.gd = globaldata;
+				gpc.Show(this);
+				// Values are loaded after Show so the dialog's controls already exist.
+				gpc.SetValuesFromGlobalData();
+			}
+			return;
+		}
+
+
+		unsafe private void Form1_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
+		{
+			bool bTestIt = true;
+			// The now-playing graphics are created once, on the first paint, because they need a
+			// live Graphics object.
+			if(bFirstTimeInPaint)
+			{
+				CreateGraphicsForNowPlaying(e.Graphics);
+				bFirstTimeInPaint = false;
+			}
+
+			int n;
+			Color clrTemp;
+			IntPtr iHDC;
+			// Windows under 150 px in either direction skip drawing. The size is only recorded in
+			// nGlobal.
+			if(this.Width < 150)
+			{
+				nGlobal = this.Width;
+				return;
+			}
+			else if(this.Height < 150)
+			{
+				nGlobal = this.Height;
+				return;
+			}
+
+			
+			// With no stats block, nothing can be computed or drawn. StopTimer clears stats, so
+			// painting stops until it is set again.
+			if(stats != null)
+			{
+				stats->nWidth = this.Width;
+				stats->nHeight = this.Height;
+				if(globaldata->bWindowResetNeeded == true)
+				{
+					ResetSettings();
+					globaldata->bWindowResetNeeded = false;
+				}
+			}
+			else
+				return;
+
+			this.DoubleBuffered = bDoubleBuffered;
+
+			// A full compute and draw happens only on paints that follow a timer tick. Other
+			// paints just repaint the theme background.
+			if(bTimerPopped == true)
+			{
+				bTimerPopped = false;
+				if(checkBoxPause.Checked == bTestIt)
+				{
+					labelPaused.Visible = true;
+					return;
+				}
+				else
+					labelPaused.Visible = false;
+					
+				n = StatsPopulate();
+				if( n == -1)
+					return;
+			
+				if(bDrawHere == false)
+				{
+					labelPaused.Visible = true;
+					labelPaused.Text = "I am drawing in Media Player window";
+					// A non-zero return means the window handle lookup failed, so nothing is
+					// copied this frame.
+					n = dllinterface->mptr_GetHwndNowPlaying();
+					if(n != 0)
+					{
+						Msg("CopyToNowPlaying() error from GetHwndNowPlaying() = " + n);
+						return;
+					}
+
+					SetStatsWindowsBoundariesForNowPlaying();
+
+					DrawEverything(e.Graphics);
+
+					// The HDC must be released before the Graphics object is used again. GetHdc
+					// locks it until ReleaseHdc is called.
+					iHDC = e.Graphics.GetHdc();
+
+					CopyToNowPlaying(iHDC);
+
+					e.Graphics.ReleaseHdc(iHDC);
+				}
+				else
+				{
+					if(dllinterface->mptr_GetHwndNowPlaying() != 0)
+						return; //something bad happend update HWND failed!!!
+					else
+					{
+						// While the player is minimized the spectrum does not arrive, so the frame
+						// is skipped and the user is told why.
+						if(dllinterface->mptr_IsMinimized())
+						{
+							labelPaused.Visible = true;
+							labelPaused.Text = "The Media Player\n" +
+								"window is minimized!\n"  + 
+								"Media Player will NOT\n" +
+								"pass me song data in\n" +
+								"a minimized state.";
+							return;
+						}
+						else
+						{
+							labelPaused.Visible = false;
+							DrawEverything(e.Graphics);
+							dllinterface->mptr_IsAllocatedGraphicsInMediaPlayer();
+						}
+					}
+				}
+			}
+			else if(globaldata->bThemeDrawn == 1)
+			{
+				//just do redraw - no statistics or calcs.
+				clrTemp = Color.FromArgb(globaldata->clrBackGround);
+				this.BackColor = clrTemp;
+				globaldata->bThemeDrawn = 0;
+			}
+
+		}
+
+		private void Form1_DoubleClick(object sender, System.EventArgs e)
+		{
+			setControlVisibility();
+			this.Invalidate();
+		}
+
+		private void Form1_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
+		{
+			nExtraSize = e.X;
+		}
+
+		private void testToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			setControlVisibility();
+		}
+
+
+		private void setControlVisibility()
+		{
+			bool bTestIt = true;
+			if(listBoxMessages.Visible == bTestIt)
+			{
+				listBoxMessages.Visible = false;
+				buttonStartTimer.Visible = false;
+				buttonStopTimer.Visible = false;
+				labelTimerTicksValue. Visible= false;
+				buttonCaptureSpectrum.Visible = false;
+				checkBoxDoubleBuffered.Visible = false;
+				buttonClearMessages.Visible = false;
+				checkBoxMuteLow.Visible = false;
+				checkBoxMuteMid.Visible = false;
+				checkBoxMuteHi.Visible = false;
+				checkBoxPause.Visible = false;
+				buttonTest.Visible = false;
+				buttonSetBogusVersion.Visible = false;
+				buttonTestSetup.Visible = false;
+			}
+			else
+			{
+				listBoxMessages.Visible = true;
+				buttonStartTimer.Visible = true;
+				buttonStopTimer.Visible = true;
+				labelTimerTicksValue.Visible = true;
+				buttonCaptureSpectrum.Visible = true;
+				checkBoxDoubleBuffered.Visible = true;
+				buttonClearMessages.Visible = true;
+				checkBoxMuteLow.Visible = true;
+				checkBoxMuteMid.Visible = true;
+				checkBoxMuteHi.Visible = true;
+				checkBoxPause.Visible = true;
+				buttonTest.Visible = true;
+				buttonSetBogusVersion.Visible = true;
+				buttonTestSetup.Visible = true;
+			}
+		}
+
+		unsafe private void Msg(string szMessage)
+		{
+			if(listBoxMessages.Visible == false)
+				return;
+
+			if(globaldata->bConfigDialogUp)
+			{
+				gpc.Msg(szMessage);
+			}
+
+			listBoxMessages.Items.Add(szMessage);
+			int n = listBoxMessages.Items.Count;
+			listBoxMessages.SetSelected(n-1, true);
+			// The list is capped by dropping the oldest 500 entries once it passes 1000, which
+			// keeps the list box responsive during long runs.
+			if(n>1000)
+			{
+				for(int j=0; j<500; j++)
+				{
+					listBoxMessages.Items.RemoveAt(0);
+				}
+				n = listBoxMessages.Items.Count;
+				listBoxMessages.SetSelected(n-1, true);
+
+			}
+		}
+
+		unsafe private void MsgClear()
+		{
+			if(globaldata->bConfigDialogUp)
+			{
+				gpc.MsgClear();
+			}
+			listBoxMessages.Items.Clear();
+		}
+
+		unsafe private void timerMyTimer_Tick(object sender, System.EventArgs e)
+		{
+
+			bool bTestIt = true;
+			// When the Pause box is checked, the tick still counts and sets bTimerPopped but
+			// requests no redraw. Paint then shows the paused label.
+			globaldata->nTimerTicks=globaldata ->  nTimerTicks + 1;
+			if(labelTimerTicksValue.Visible == bTestIt)
+				labelTimerTicksValue.Text =  "" + globaldata ->  nTimerTicks;
+
+			bTimerPopped = true;
+			if(checkBoxPause.Checked == false)
+			{
+				// In Media Player mode, drawing is requested through the DLL with this form's
+				// handle, not by invalidating the form.
+				if(bDrawInMediaPlayer == bTestIt)
+				{
+					IntPtr iHandle = this.Handle;
+					int iHWND = iHandle.ToInt32();
+					dllinterface->mptr_IsSafeToDrawMP(iHWND);
+				}
+				else
+				{
+					this.Invalidate();
+				}
+			}
+
+			// Changes to nTimerInterval, for example from the config dialog, take effect on the
+			// next tick.
+			if(timerMyTimer.Interval != globaldata->nTimerInterval)
+			{
+				StatusMsg("Resetting timer interval in timer tick routine to " + globaldata->nTimerInterval);
+				timerMyTimer.Interval = globaldata->nTimerInterval;
+			}
+		}
+
+		private void buttonStartTimer_Click(object sender, System.EventArgs e)
+		{
+			StartTimer();
+		}
+
+		unsafe public void StartTimer() 
+		{
+			textBoxError.Visible = false;
+			globaldata -> nTimerTicks = 0;
+			// Zero or negative intervals fall back to 33 ms.
+			if(globaldata->nTimerInterval <= 0)
+				globaldata->nTimerInterval = 33;  //about 30 frames per second.  This is just a default value.
+
+			timerMyTimer.Interval = globaldata ->nTimerInterval;
+			timerMyTimer.Start();
+			StatusMsg("STARTED!  Timer started.  Interval = " + globaldata->nTimerInterval);
+			// The settings reset waits briefly after the timer starts.
+			System.Threading.Thread.Sleep(400);
+
+			ResetSettings();
+			
+
+		}
+
+		unsafe private void buttonStopTimer_Click(object sender, System.EventArgs e)
+		{
+			timerMyTimer.Stop();
+			StatusMsg("STOPPED!  Timer Stopped after Ticks = " + globaldata->nTimerTicks);
+
+			if(stats != null)
+			{
+				Msg("Stop Timer deleting old stats");
+				void *temp;
+
+
+				if(stats != null)
+					temp = myglobals.UnMarshalData(stats, 1);
+				else
+					temp = null;
+				
+
+				if(statsNP != null)
+					temp = myglobals.UnMarshalData(statsNP, 1);
+				else
+					temp = null;
+				
+				
+				stats = null;
+			}
+		}
+
+		private void TimerDraw(System.Windows.Forms.PaintEventArgs e)
+		{
+			
+		}
+
+		private void DrawTestPattern1(System.Windows.Forms.PaintEventArgs e)
+		{
+		}
+
+		unsafe private void buttonCaptureSpectrum_Click(object sender, System.EventArgs e)
+		{
+
+			MsgClear();
+			// Dumps bins 300 down to 0 of both halves, raw and modified, so the newest message is
+			// bin 0.
+			for(int i=300; i>=0; i--)
+			{
+				Msg("Orig Data " + i + " = " + globaldata ->  FFTFreqsF[i] + "  " + globaldata->  FFTFreqsF[(1024)+i] + ", Mod Data " + globaldata->  dValues[i] + "  " + globaldata->  dValues[(1024)+i]);
+			}
+
+			Msg("nTimerTicks = " + globaldata->nTimerTicks);
+			if(stats != null)
+			{
+				Msg("Window Width = " + stats->nWidth);
+				Msg("Window Width scale = " + stats->dWidthScale);
+				Msg("nMaxSensitizedValue = " + stats->nMaxSensitizedValue);
+				Msg("dAvgLow = "  + stats->dAvg);
+				Msg("dAvgMid = "  + stats->d2Avg);
+				Msg("dAvgHi  = "  + stats->d4Avg);
+
+			}
+			else
+				Msg("no stats currently allocated");
+			
+			return;
+		}
+
+		private void GetConfigDataFromRegistry() 
+		{
+		}
+
+		unsafe private void WriteConfigDataToRegistry() 
+		{
+			StatusMsg("Writing configuration settings to registry...!");
+
+			myglobals.UpdateRegistry(globaldata);
+			System.Threading.Thread.Sleep(500);
+			StatusMsg("Writing configuration params from registry... DONE!");
+		}
+
+
+		unsafe private void checkBoxDoubleBuffered_CheckedChanged(object sender, System.EventArgs e)
+		{
+			bDoubleBuffered = checkBoxDoubleBuffered.Checked;
+			Msg("bDoubleBuffered = " + bDoubleBuffered);
+			this.Invalidate();
+		}
+
+		private void DrawShowRangeSums(System.Windows.Forms.PaintEventArgs e)
+		{
+		}
+
+		/// <summary>
+		/// Boosts bins above their band average by the ratio value/avg, so a bin at twice the
+		/// average ends up four times the average. Bands whose average is .1 or less are left
+		/// alone, which also keeps the division away from zero.
+		/// </summary>
+		unsafe private void StatsApplyRatios()
+		{
+			int n = 0;
+			double	dTemp;
+
+			for(n = globaldata->nRange1Min; n<=globaldata->nRange1Max; n++)
+			{
+				if(stats->dAvg > .1)
+				{
+					if(globaldata->dValues[n] > stats->dAvg)
+					{
+						dTemp = globaldata->dValues[n] / stats->dAvg;
+						if(dTemp > 1.0)
+							globaldata->dValues[n] = globaldata->dValues[n]*dTemp;
+					}
+					if(globaldata->dValues[1024+n] > stats->dAvg)
+					{
+						dTemp = globaldata->dValues[1024+n] / stats->dAvg;
+						if(dTemp > 1.0)
+							globaldata->dValues[1024+n] = globaldata->dValues[1024+n]*dTemp;
+					}
+										
+				}
+				
+			}
+
+			for(n = globaldata->nRange2Min; n<=globaldata->nRange2Max; n++)
+			{
+				if(stats->d2Avg > .1)
+				{
+					if(globaldata->dValues[n] > stats->d2Avg)
+					{
+						dTemp = globaldata->dValues[n] / stats->d2Avg;
+						if(dTemp > 1.0)
+							globaldata->dValues[n] = globaldata->dValues[n]*dTemp;
+
+					}
+					if(globaldata->dValues[1024+n] > stats->d2Avg )
+					{
+						dTemp = globaldata->dValues[1024+n] / stats->d2Avg;
+						if(dTemp > 1.0)
+							globaldata->dValues[1024+n] = globaldata->dValues[1024+n]*dTemp;
+					}
+										
+				}
+				
+			}
+
+			for(n = globaldata->nRange4Min; n<=globaldata->nRange4Max; n++)
+			{
+				if(stats->d4Avg > .1)
+				{
+					if(globaldata->dValues[n] > stats->d4Avg)
+					{
+						dTemp = globaldata->dValues[n] / stats->d4Avg;
+						if(dTemp > 1.0)
+							globaldata->dValues[n] = globaldata->dValues[n]*dTemp;
+					}
+					if(globaldata->dValues[1024+n] > stats->d4Avg )
+					{
+						dTemp = globaldata->dValues[1024+n] / stats->d4Avg;
+						if(dTemp > 1.0)
+							globaldata->dValues[1024+n] = globaldata->dValues[1024+n]*dTemp;
+					}
+					
+					
+				}
+				
+			}
+
+		}
+
+		/// <summary>
+		/// Multiplies each bin in both halves by a per-bin factor from stats-&gt;dLogValue, which
+		/// is indexed by bin only and shared by both halves.
+		/// </summary>
+		unsafe private void StatsApplyLog()
+		{
+			int m, n = 0;
+			for(m = 0; m < 2; m++)
+			{
+				for(n = 0; n< 1024; n++)
+				{
+					globaldata->dValues[(m*1024)+n] = globaldata->dValues[(m*1024)+n] * stats->dLogValue[n];
+				}
+			}
+
+		}
+
+		/// <summary>
+		/// Per band, sums the left half of dValues (index n) and the right half (1024+n) separately
+		/// and averages the two. Totals are added to, never reset here, so the caller must zero
+		/// them before each pass.
+		/// </summary>
+		unsafe private void StatsComputeAverages()
+		{
+			int n = 0;
+			double dThreshold = 1.0;
+			stats->nLessThanA = 0;
+			stats->nLessThanB1 = 0;
+			for(n = globaldata->nRange1Min; n<=globaldata->nRange1Max; n++)
+			{
+				if(globaldata->bCollectClassic)
+				{
+					if(globaldata->dValues[n] < dThreshold)
+						stats->nLessThanA = stats->nLessThanA + 1;
+					
+					if(globaldata->dValues[1024+n] < dThreshold)
+						stats->nLessThanB1 = stats->nLessThanB1 + 1;
+				}
+				stats->dTotal = stats->dTotal + globaldata->dValues[n];
+				stats->dTotalB1 = stats->dTotalB1 + globaldata->dValues[(1024)+n];
+
+			}
+			stats->dSumTotals = stats->dTotal + stats->dTotalB1;
+
+			// After the loop n is Max+1, so the divisor is (Max + 2 - below-threshold count).
+			// Example: range 10..19 with 3 quiet bins gives 20 + 1 - 3 = 18. The counts only grow
+			// when bCollectClassic is set; otherwise every bin counts.
+			stats->dAvgA = stats->dTotal / (n + 1 - stats->nLessThanA);
+			stats->dAvgA1 = stats->dTotalB1 / (n + 1 - stats->nLessThanB1);
+			stats->dAvg = stats->dAvgA + stats->dAvgA1;
+			stats->dAvg = stats->dAvg / 2.0;
+
+			stats->nLessThanA2 = 0;
+			stats->nLessThanB2 = 0;
+			for(n = globaldata->nRange2Min; n<=globaldata->nRange2Max; n++)
+			{
+				if(globaldata->bCollectClassic)
+				{
+					if(globaldata->dValues[n] < dThreshold)
+						stats->nLessThanA2 = stats->nLessThanA2 + 1;
+					
+					if(globaldata->dValues[1024+n] < dThreshold)
+						stats->nLessThanB2 = stats->nLessThanB2 + 1;
+				}
+				stats->d2Total = stats->d2Total + globaldata->dValues[n];
+				stats->d2Total2 = stats->d2Total2 + globaldata->dValues[(1024)+n];
+
+			}
+			stats->d2SumTotals = stats->d2Total + stats->d2Total2;
+
+			stats->d2AvgA = stats->d2Total / (n + 1 - stats->nLessThanA2);
+			stats->d2AvgA1 = stats->d2Total2 / (n + 1 - stats->nLessThanB2);
+			stats->d2Avg = stats->d2AvgA + stats->d2AvgA1;
+			stats->d2Avg = stats->d2Avg / 2.0;
+
+
+			stats->nLessThanA4 = 0;
+			stats->nLessThanB4 = 0;
+			for(n = globaldata->nRange4Min; n<=globaldata->nRange4Max; n++)
+			{
+				if(globaldata->bCollectClassic)
+				{
+					if(globaldata->dValues[n] < dThreshold)
+						stats->nLessThanA4 = stats->nLessThanA4 + 1;
+					if(globaldata->dValues[1024+n] < dThreshold)
+						stats->nLessThanB4 = stats->nLessThanB4 + 1;
+				}
+				stats->d4Total = stats->d4Total + globaldata->dValues[n];
+				stats->d4Total2 = stats->d4Total2 + globaldata->dValues[(1024)+n];
+
+			}
+			stats->d4SumTotals = stats->d4Total + stats->d4Total2;
+
+			stats->d4AvgA = stats->d4Total / (n + 1 - stats->nLessThanA4);
+			stats->d4AvgA1 = stats->d4Total2 / (n + 1 - stats->nLessThanB4);
+			stats->d4Avg = stats->d4AvgA + stats->d4AvgA1;
+			stats->d4Avg = stats->d4Avg / 2.0;
+
+		}
+
+
+		/// <summary>
+		/// Subtracts the band's floor (nMinimum1/2/4) from each bin in both halves. Anything left
+		/// below 1.0 is zeroed, so quiet bins drop out and the averages count them as below
+		/// threshold.
+		/// </summary>
+		unsafe private void StatsApplyThresholds()
+		{
+			int n = 0;
+			double	dThreshold = 1.0;
+			double	dMinZero = 0.0;
+
+			for(n = globaldata->nRange1Min; n<=globaldata->nRange1Max; n++)
+			{
+				globaldata->dValues[n] = globaldata->dValues[n] - globaldata->nMinimum1;
+				if(globaldata->dValues[n] < dThreshold)
+					globaldata->dValues[n] = dMinZero;
+				globaldata->dValues[(1024)+n] = globaldata->dValues[(1024)+n] - globaldata->nMinimum1;
+				if(globaldata->dValues[1024+n] < dThreshold)
+					globaldata->dValues[1024+n] = dMinZero;
+			}
+
+			for(n = globaldata->nRange2Min; n<=globaldata->nRange2Max; n++)
+			{
+				globaldata->dValues[n] = globaldata->dValues[n] - globaldata->nMinimum2;
+				if(globaldata->dValues[n] < dThreshold)
+					globaldata->dValues[n] = dMinZero;
+				globaldata->dValues[(1024)+n] = globaldata->dValues[(1024)+n] - globaldata->nMinimum2;
+				if(globaldata->dValues[1024+n] < dThreshold)
+					globaldata->dValues[1024+n] = dMinZero;
+			}
+
+			for(n = globaldata->nRange4Min; n<=globaldata->nRange4Max; n++)
+			{
+				globaldata->dValues[n] = globaldata->dValues[n] - globaldata->nMinimum4;
+				if(globaldata->dValues[n] < dThreshold)
+					globaldata->dValues[n] = dMinZero;
+				globaldata->dValues[(1024)+n] = globaldata->dValues[(1024)+n] - globaldata->nMinimum4;
+				if(globaldata->dValues[1024+n] < dThreshold)
+					globaldata->dValues[1024+n] = dMinZero;
+			}
+		}
+
+		/// <summary>
+		/// Scales each value v to v * ln(v + 2). The +2 keeps the log positive for v &gt;= 0, so a
+		/// zeroed bin stays 0. Example: v = 10 gives about 10 * 2.48 = 24.8.
+		/// </summary>
+		unsafe private void StatsApplyLogToFreqValues()
+		{
+			int m, n;
+
+			m = 0;
+			n = 0;
+
+			if(stats == null)
+				return;
+
+			for(m=0; m<2; m++)
+			{
+				for(n=0; n<1024; n++)
+				{
+					// A value below -1 makes the log argument below 1 and flips the sign. Below -2
+					// the log returns NaN, so values are expected to be non-negative by this
+					// point.
+					globaldata->dValues[(m*1024)+n] = globaldata->dValues[(m*1024)+n] * Math.Log(globaldata->dValues[(m*1024)+n]+2);
+				}
+			}
+		}
+
+		unsafe private void StatsApplyLogToAvgFreqValues()
+		{
+			// Applies the same v * ln(v + 2) curve to the band averages, keeping them on the same
+			// scale as the bins from StatsApplyLogToFreqValues.
+			stats->dAvg = stats->dAvg * Math.Log(stats->dAvg + 2);
+			stats->d2Avg = stats->d2Avg * Math.Log(stats->d2Avg + 2);
+			stats->d4Avg = stats->d4Avg * Math.Log(stats->d4Avg + 2);
+		}
+
+		/// <summary>
+		/// Converts band averages to pixel heights with the per-band sensitivities. In automatic
+		/// mode, a height above 95% of nRadius makes that sensitivity shrink by 5% steps until it
+		/// fits. The lowered value stays in stats for later ticks, so sensitivity only ratchets
+		/// down here.
+		/// </summary>
+		unsafe private void StatsApplySensitivitiesToAveragesForCircles(int nRadius)
+		{
+			//This is our max height.  No display should exceed this.
+			//Adjust sensitives as needed to keep things confined to
+			//the window.
+			int	nMax;
+			double temp;
+
+			temp = nRadius;
+			temp = temp * .95;
+			nMax = (int) temp;
+
+			stats->ndAv = (int) (stats->dAvg * stats->nSensitivity1);
+			stats->nd2Av = (int) (stats->d2Avg * stats->nSensitivity2);
+			stats->nd4Av = (int) (stats->d4Avg * stats->nSensitivity4);
+			stats->bAdjustedS1 = false;
+			stats->bAdjustedS2 = false;
+			stats->bAdjustedS4 = false;
+
+			// The loop ends because each pass lowers the product by 5%. Example: avg 50,
+			// sensitivity 4, nMax 95 gives 200, then 190, 180, ... 154, 147, 139, ..., stopping at
+			// 95 or below after about 15 passes.
+			if((stats->ndAv > nMax) && (globaldata->bAutomaticSensitivityMode == 1))
+			{
+				while(stats->ndAv > nMax)
+				{
+					stats->nSensitivity1 = stats->nSensitivity1 * .95;
+					stats->ndAv = (int) (stats->dAvg *  stats->nSensitivity1);
+				}
+				stats->bAdjustedS1 = true;
+				if(globaldata->bConfigDialogUp)
+				{
+					// Keeps the open config dialog's sensitivity fields in step with the values
+					// the loop just lowered.
+					gpc.ResetSensitivities(
+						stats->nSensitivity1,
+						stats->nSensitivity2,
+						stats->nSensitivity4);
+				}
+			}
+
+			if((stats->nd2Av > nMax) && (globaldata->bAutomaticSensitivityMode == 1))
+			{
+				while(stats->nd2Av > nMax)
+				{
+					stats->nSensitivity2 = stats->nSensitivity2 * .95;
+					stats->nd2Av = (int) (stats->d2Avg *  stats->nSensitivity2);
+				}
+				stats->bAdjustedS2 = true;
+				if(globaldata->bConfigDialogUp)
+				{
+					gpc.ResetSensitivities(
+						stats->nSensitivity1,
+						stats->nSensitivity2,
+						stats->nSensitivity4);
+				}
+			}
+
+			if((stats->nd4Av > nMax) && (globaldata->bAutomaticSensitivityMode == 1))
+			{
+				while(stats->nd4Av > nMax)
+				{
+					stats->nSensitivity4 = stats->nSensitivity4 * .95;
+					stats->nd4Av = (int) (stats->d4Avg *  stats->nSensitivity4);
+				}
+				stats->bAdjustedS4 = true;
+				if(globaldata->bConfigDialogUp)
+				{
+					gpc.ResetSensitivities(
+						stats->nSensitivity1,
+						stats->nSensitivity2,
+						stats->nSensitivity4);
+				}
+			}
+		}
+
+		/// <summary>
+		/// Same as the routine above, but it uses the separate R3 sensitivities and a 98% cap.
+		/// Adjusting one set never changes the other.
+		/// </summary>
+		unsafe private void StatsApplySensitivitiesToAveragesForCircles3(int nRadius)
+		{
+			//This is our max height.  No display should exceed this.
+			//Adjust sensitives as needed to keep things confined to
+			//the window.
+			int	nMax;
+			double temp;
+
+			temp = nRadius;
+			temp = temp * .98;
+			nMax = (int) temp;
+
+			stats->ndAv = (int) (stats->dAvg * stats->dSensitivity1R3);
+			stats->nd2Av = (int) (stats->d2Avg * stats->dSensitivity2R3);
+			stats->nd4Av = (int) (stats->d4Avg * stats->dSensitivity4R3);
+			stats->bAdjustedS1 = false;
+			stats->bAdjustedS2 = false;
+			stats->bAdjustedS4 = false;
+
+			if((stats->ndAv > nMax) && (globaldata->bAutomaticSensitivityMode == 1))
+			{
+				while(stats->ndAv > nMax)
+				{
+					stats->dSensitivity1R3 = stats->dSensitivity1R3 * .95;
+					stats->ndAv = (int) (stats->dAvg *  stats->dSensitivity1R3);
+				}
+				stats->bAdjustedS1 = true;
+				if(globaldata->bConfigDialogUp)
+				{
+					gpc.ResetSensitivities(
+						stats->dSensitivity1R3,
+						stats->dSensitivity2R3,
+						stats->dSensitivity4R3);
+				}
+			}
+
+			if((stats->nd2Av > nMax) && (globaldata->bAutomaticSensitivityMode == 1))
+			{
+				while(stats->nd2Av > nMax)
+				{
+					stats->dSensitivity2R3 = stats->dSensitivity2R3 * .95;
+					stats->nd2Av = (int) (stats->d2Avg *  stats->dSensitivity2R3);
+				}
+				stats->bAdjustedS2 = true;
+				if(globaldata->bConfigDialogUp)
+				{
+					gpc.ResetSensitivities(
+						stats->dSensitivity1R3,
+						stats->dSensitivity2R3,
+						stats->dSensitivity4R3);
+				}
+			}
+
+			if((stats->nd4Av > nMax) && (globaldata->bAutomaticSensitivityMode == 1))
+			{
+				while(stats->nd4Av > nMax)
+				{
+					stats->dSensitivity4R3 = stats->dSensitivity4R3 * .95;
+					stats->nd4Av = (int) (stats->d4Avg *  stats->dSensitivity4R3);
+				}
+				stats->bAdjustedS4 = true;
+				if(globaldata->bConfigDialogUp)
+				{
+					gpc.ResetSensitivities(
+						stats->dSensitivity1R3,
+						stats->dSensitivity2R3,
+						stats->dSensitivity4R3);
+				}
+			}
+		}
+
+		
+	} // endClass
+}// endNamespace

@@ -1,0 +1,56 @@
+using System;
+using System.Windows.Forms;
+
+namespace gloplug
+{
+	public unsafe partial class TrinocularsDialog : Form
+	{
+		public myglobals    *globaldata;
+		public myglobals    *gd;
+		public bool bDoNotResetSettings;
+
+		public TrinocularsDialog()
+		{
+			InitializeComponent();
+		}
+
+		unsafe private void InitGlobalData()
+		{
+			globaldata->isDialogTrinocularsOpen = 0;
+
+			if ((this.components != null)) this.components.Dispose();
+		}
+
+		private void TrinocularsDialog_Load(object sender, EventArgs e)
+		{
+
+		}
+
+		unsafe public void SetValuesFromGlobalData()
+		{
+			// Blocks the write-back from the ValueChanged this load raises.
+			bDoNotResetSettings = true;
+
+			decimal temp0 = globaldata->trinoculars_falloff;
+			// No Maximum is set, so the control keeps its default of 100; stored falloffs outside
+			// 1 to 100 throw here.
+			numericUpDownFalloff.Value = temp0;
+
+			bDoNotResetSettings = false;
+		}
+
+		unsafe public void SetGlobalDataFromValues()
+		{
+			if (bDoNotResetSettings)
+				return;
+
+			decimal temp0 = numericUpDownFalloff.Value;
+			globaldata->trinoculars_falloff = (int)temp0;
+		}
+
+		private void numericUpDownTrinoculars_ValueChanged(object sender, EventArgs e)
+		{
+			SetGlobalDataFromValues();
+		}
+	}
+}

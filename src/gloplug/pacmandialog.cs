@@ -1,0 +1,56 @@
+using System;
+using System.Windows.Forms;
+
+namespace gloplug
+{
+	public unsafe partial class PacManDialog : Form
+	{
+		public myglobals *globaldata;
+		public myglobals *gd;
+		public bool bDoNotResetSettings;
+
+		public PacManDialog()
+		{
+			InitializeComponent();
+		}
+
+		unsafe private void InitGlobalData()
+		{
+			globaldata->isDialogPacManOpen = 0;
+
+			if ((this.components != null)) this.components.Dispose();
+		}
+
+		private void PacManDialog_Load(object sender, EventArgs e)
+		{
+
+		}
+
+		unsafe public void SetValuesFromGlobalData()
+		{
+			// Keeps the ValueChanged raised by the assignment below from writing the same value
+			// back.
+			bDoNotResetSettings = true;
+
+			decimal temp0 = (decimal)globaldata->pacman_falloff;
+			// Values outside 1 to 200 throw, so the host must store a falloff in that range.
+			numericUpDownFalloff.Value = temp0;
+
+			bDoNotResetSettings = false;
+		}
+
+		unsafe public void SetGlobalDataFromValues()
+		{
+			if (bDoNotResetSettings)
+				return;
+
+			decimal temp0 = numericUpDownFalloff.Value;
+			globaldata->pacman_falloff = (int)temp0;
+		}
+
+		private void numericUpDownFalloff_ValueChanged(object sender, EventArgs e)
+		{
+			SetGlobalDataFromValues();
+		}
+	}
+}

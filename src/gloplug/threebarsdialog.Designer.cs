@@ -1,0 +1,93 @@
+namespace gloplug
+{
+	partial class ThreeBarsDialog
+	{
+		/// <summary>
+		/// Required designer variable.
+		/// </summary>
+		private System.ComponentModel.Container components = null;
+
+		/// <summary>
+		/// Clean up any resources being used.
+		/// </summary>
+		/// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing) {
+				try {
+					InitGlobalData();
+				} finally {
+					base.Dispose(true);
+				}
+			} else {
+				base.Dispose(false);
+			}
+		}
+
+		#region Windows Form Designer generated code
+
+		/// <summary>
+		/// Required method for Designer support - do not modify
+		/// the contents of this method with the code editor.
+		/// </summary>
+		private void InitializeComponent()
+		{
+			this.numericUpDownFalloff = new System.Windows.Forms.NumericUpDown();
+			this.label1 = new System.Windows.Forms.Label();
+			((System.ComponentModel.ISupportInitialize)(this.numericUpDownFalloff)).BeginInit();
+			this.SuspendLayout();
+			// 
+			// numericUpDownFalloff
+			// 
+			this.numericUpDownFalloff.Location = new System.Drawing.Point(31, 42);
+			this.numericUpDownFalloff.Maximum = new decimal(new int[] {
+            200,
+            0,
+            0,
+            0});
+			this.numericUpDownFalloff.Minimum = new decimal(new int[] {
+            1,
+            0,
+            0,
+            0});
+			this.numericUpDownFalloff.Name = "numericUpDownFalloff";
+			this.numericUpDownFalloff.Size = new System.Drawing.Size(59, 20);
+			this.numericUpDownFalloff.TabIndex = 0;
+			this.numericUpDownFalloff.Value = new decimal(new int[] {
+            27,
+            0,
+            0,
+            0});
+			this.numericUpDownFalloff.ValueChanged += new System.EventHandler(this.numericUpDownFalloff_ValueChanged);
+			// 
+			// label1
+			// 
+			this.label1.AutoSize = true;
+			this.label1.Location = new System.Drawing.Point(28, 26);
+			this.label1.Name = "label1";
+			this.label1.Size = new System.Drawing.Size(35, 13);
+			this.label1.TabIndex = 1;
+			this.label1.Text = "Falloff";
+			// 
+			// ThreeBarsDialog
+			// 
+			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.ClientSize = new System.Drawing.Size(198, 84);
+			this.Controls.Add(this.label1);
+			this.Controls.Add(this.numericUpDownFalloff);
+			this.Name = "ThreeBarsDialog";
+			this.Text = "3 Bars Settings";
+			this.Load += new System.EventHandler(this.ThreeBarsDialog_Load);
+			((System.ComponentModel.ISupportInitialize)(this.numericUpDownFalloff)).EndInit();
+			this.ResumeLayout(false);
+			this.PerformLayout();
+
+		}
+
+		#endregion
+
+		private System.Windows.Forms.NumericUpDown numericUpDownFalloff;
+		private System.Windows.Forms.Label label1;
+	}
+}

@@ -1,0 +1,57 @@
+using System;
+using System.Windows.Forms;
+
+namespace gloplug
+{
+	public unsafe partial class ThreeBarsDialog : Form
+	{
+		public myglobals    *globaldata;
+		public myglobals    *gd;
+		public bool bDoNotResetSettings;
+
+		public ThreeBarsDialog()
+		{
+			InitializeComponent();
+		}
+
+		unsafe private void InitGlobalData()
+		{
+			globaldata->isDialogThreeBarsOpen = 0;
+
+			if ((this.components != null)) this.components.Dispose();
+		}
+
+		private void ThreeBarsDialog_Load(object sender, EventArgs e)
+		{
+
+		}
+
+		unsafe public void SetValuesFromGlobalData()
+		{
+			// Setting Value below raises ValueChanged; this flag stops that echo from writing back
+			// and marking the falloff changed.
+			bDoNotResetSettings = true;
+
+			decimal temp0 = globaldata->t3bars_falloff;
+			// Throws if the stored falloff lies outside the control's 1 to 200 range.
+			numericUpDownFalloff.Value = temp0;
+
+			bDoNotResetSettings = false;
+		}
+
+		unsafe public void SetGlobalDataFromValues()
+		{
+			if (bDoNotResetSettings)
+				return;
+
+			decimal temp0 = numericUpDownFalloff.Value;
+			globaldata->t3bars_falloff = (int)temp0;
+			globaldata->t3bars_falloff_changed = 1;
+		}
+
+		private void numericUpDownFalloff_ValueChanged(object sender, EventArgs e)
+		{
+			SetGlobalDataFromValues();
+		}
+	}
+}
