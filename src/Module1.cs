@@ -40,53 +40,53 @@ internal partial class Module1
 			_object = registryKey.GetValue("nTimerValue");
 			if (_object == null)
 			{
-				c.iTimerValue = 41;
+				c.nTimerValue = 41;
 			}
 			else
 			{
-				c.iTimerValue = (int)_object;
+				c.nTimerValue = (int)_object;
 			}
 			_object = registryKey.GetValue("nLowFreqStart");
 			if (_object == null)
 			{
-				c.iLowFreqStart = 0;
+				c.nMinFreqToAnalyze = 0;
 			}
 			else
 			{
-				c.iLowFreqStart = (int)_object;
+				c.nMinFreqToAnalyze = (int)_object;
 			}
 			_object = registryKey.GetValue("nLowFreqEnd");
 			if (_object == null)
 			{
-				c.iLowFreqEnd = 14;
+				c.nMaxFreqToAnalyze = 14;
 			}
 			else
 			{
-				c.iLowFreqEnd = (int)_object;
+				c.nMaxFreqToAnalyze = (int)_object;
 			}
 			_object = registryKey.GetValue("nLowFreqSensitivity");
 			if (_object == null)
 			{
-				c.iLowFreqSensitivity = 38;
+				c.nDb15Sensitivity = 38;
 			}
 			else
 			{
-				c.iLowFreqSensitivity = (int)_object;
+				c.nDb15Sensitivity = (int)_object;
 			}
 			// Sensitivities are stored as whole percentages and converted to a factor here; the
 			// default 38 becomes 0.38. The int and double forms must be kept in step if either is
 			// changed elsewhere.
-			c.dLowFreqSensitivity = (double)c.iLowFreqSensitivity / 100.0;
+			c.vertsens = (double)c.nDb15Sensitivity / 100.0;
 			_object = registryKey.GetValue("nLowFreqThreshold");
 			if (_object == null)
 			{
 				// Thresholds have no fraction form; unlike the sensitivities, they are used as raw
 				// integers.
-				c.iLowFreqThreshold = 114;
+				c.nLowFreqThreshold = 114;
 			}
 			else
 			{
-				c.iLowFreqThreshold = (int)_object;
+				c.nLowFreqThreshold = (int)_object;
 			}
 			_object = registryKey.GetValue("nMidFreqStart");
 			if (_object == null)
@@ -94,109 +94,109 @@ internal partial class Module1
 				// With defaults, the three bands are 0 to 14, 15 to 135 and 136 to 826, each
 				// starting one past the previous end. Stored values are not checked for order or
 				// overlap.
-				c.iMidFreqStart = 15;
+				c.nMinFreqToAnalyzeMid = 15;
 			}
 			else
 			{
-				c.iMidFreqStart = (int)_object;
+				c.nMinFreqToAnalyzeMid = (int)_object;
 			}
 			_object = registryKey.GetValue("nMidFreqEnd");
 			if (_object == null)
 			{
-				c.iMidFreqEnd = 135;
+				c.nMaxFreqToAnalyzeMid = 135;
 			}
 			else
 			{
-				c.iMidFreqEnd = (int)_object;
+				c.nMaxFreqToAnalyzeMid = (int)_object;
 			}
 			_object = registryKey.GetValue("nMidFreqSensitivity");
 			if (_object == null)
 			{
-				c.iMidFreqSensitivity = 38;
+				c.nDb15SensitivityMid = 38;
 			}
 			else
 			{
-				c.iMidFreqSensitivity = (int)_object;
+				c.nDb15SensitivityMid = (int)_object;
 			}
 			// Default 38 gives 0.38, the same as the low band.
-			c.dMidFreqSensitivity = (double)c.iMidFreqSensitivity / 100.0;
+			c.horsens = (double)c.nDb15SensitivityMid / 100.0;
 			_object = registryKey.GetValue("nMidFreqThreshold");
 			if (_object == null)
 			{
-				c.iMidFreqThreshold = 102;
+				c.nMidFreqThreshold = 102;
 			}
 			else
 			{
-				c.iMidFreqThreshold = (int)_object;
+				c.nMidFreqThreshold = (int)_object;
 			}
 			_object = registryKey.GetValue("nHiFreqStart");
 			if (_object == null)
 			{
-				c.iHiFreqStart = 136;
+				c.nMinFreqToAnalyzeHi = 136;
 			}
 			else
 			{
-				c.iHiFreqStart = (int)_object;
+				c.nMinFreqToAnalyzeHi = (int)_object;
 			}
 			_object = registryKey.GetValue("nHiFreqEnd");
 			if (_object == null)
 			{
-				c.iHiFreqEnd = 826;
+				c.nMaxFreqToAnalyzeHi = 826;
 			}
 			else
 			{
-				c.iHiFreqEnd = (int)_object;
+				c.nMaxFreqToAnalyzeHi = (int)_object;
 			}
 			_object = registryKey.GetValue("nHiFreqSensitivity");
 			if (_object == null)
 			{
-				c.iHiFreqSensitivity = 40;
+				c.nDb15SensitivityHi = 40;
 			}
 			else
 			{
-				c.iHiFreqSensitivity = (int)_object;
+				c.nDb15SensitivityHi = (int)_object;
 			}
 			// The high band defaults to 40, giving 0.40.
-			c.dHiFreqSensitivity = (double)c.iHiFreqSensitivity / 100.0;
+			c.hbeatsens = (double)c.nDb15SensitivityHi / 100.0;
 			_object = registryKey.GetValue("nHiFreqThreshold");
 			if (_object == null)
 			{
-				c.iHiFreqThreshold = 102;
+				c.nHiFreqThreshold = 102;
 			}
 			else
 			{
-				c.iHiFreqThreshold = (int)_object;
+				c.nHiFreqThreshold = (int)_object;
 			}
 			_object = registryKey.GetValue("nFalloff");
 			if (_object == null)
 			{
-				c.iFalloff = 40;
+				c.nFalloff = 40;
 			}
 			else
 			{
-				c.iFalloff = (int)_object;
+				c.nFalloff = (int)_object;
 			}
 			_object = registryKey.GetValue("nAdjTime");
 			if (_object == null)
 			{
-				c.iAdjTime = 0;
+				c.nAdjTime = 0;
 			}
 			else
 			{
-				c.iAdjTime = (int)_object;
+				c.nAdjTime = (int)_object;
 			}
 			_object = registryKey.GetValue("nAdjPct");
 			if (_object == null)
 			{
-				c.iAdjPct = 0;
+				c.nAdjPct = 0;
 			}
 			else
 			{
-				c.iAdjPct = (int)_object;
+				c.nAdjPct = (int)_object;
 			}
 			// Converted in two steps but with the same outcome as the sensitivities: a stored 25
 			// gives 0.25, and the default 0 gives 0.0.
-			c.dAdjPct = c.iAdjPct;
+			c.dAdjPct = c.nAdjPct;
 			c.dAdjPct /= 100.0;
 			_object = registryKey.GetValue("nColor_Argb_BackgroundColor");
 			// This flag is set whether or not any colour value exists, so every successful load
@@ -206,41 +206,41 @@ internal partial class Module1
 			{
 				// Colours are stored as signed 32-bit ARGB integers. -16777216 is 0xFF000000,
 				// opaque black.
-				c.iColor_BackgroundColor = -16777216;
+				c.argbScreenColor = -16777216;
 			}
 			else
 			{
-				c.iColor_BackgroundColor = (int)_object;
+				c.argbScreenColor = (int)_object;
 			}
 			_object = registryKey.GetValue("nColor_Argb_LowFreqColor");
 			if (_object == null)
 			{
 				// -65536 is 0xFFFF0000, opaque red.
-				c.iColor_LowFreqColor = -65536;
+				c.argbLowFreqColor = -65536;
 			}
 			else
 			{
-				c.iColor_LowFreqColor = (int)_object;
+				c.argbLowFreqColor = (int)_object;
 			}
 			_object = registryKey.GetValue("nColor_Argb_MidFreqColor");
 			if (_object == null)
 			{
 				// -16711936 is 0xFF00FF00, opaque green.
-				c.iColor_MidFreqColor = -16711936;
+				c.argbMidFreqColor = -16711936;
 			}
 			else
 			{
-				c.iColor_MidFreqColor = (int)_object;
+				c.argbMidFreqColor = (int)_object;
 			}
 			_object = registryKey.GetValue("nColor_Argb_HiFreqColor");
 			if (_object == null)
 			{
 				// -16776961 is 0xFF0000FF, opaque blue.
-				c.iColor_HiFreqColor = -16776961;
+				c.argbHiFreqColor = -16776961;
 			}
 			else
 			{
-				c.iColor_HiFreqColor = (int)_object;
+				c.argbHiFreqColor = (int)_object;
 			}
 			// Boolean settings are stored as strings, not DWORDs. A non-string value makes the
 			// cast throw, and text other than "true" or "false" (case-insensitive, surrounding
@@ -316,17 +316,17 @@ internal partial class Module1
 			@string = (string)registryKey.GetValue("bBasicAnalyzer");
 			if (@string == null)
 			{
-				c.bMaxEqualizer = false;
+				c.bBasicAnalyzer = false;
 			}
 			else
 			{
 				if (bool.Parse(@string))
 				{
-					c.bMaxEqualizer = true;
+					c.bBasicAnalyzer = true;
 				}
 				else
 				{
-					c.bMaxEqualizer = false;
+					c.bBasicAnalyzer = false;
 				}
 			}
 			@string = (string)registryKey.GetValue("bDraw3Bars");
@@ -348,130 +348,130 @@ internal partial class Module1
 			@string = (string)registryKey.GetValue("bApplyLogToAvgFreqValues");
 			if (@string == null)
 			{
-				c.bApplyLogToAvgFreqValues = false;
+				c.bApplyLogToAvgFreqValues = 0;
 			}
 			else
 			{
 				if (bool.Parse(@string))
 				{
-					c.bApplyLogToAvgFreqValues = true;
+					c.bApplyLogToAvgFreqValues = 1;
 				}
 				else
 				{
-					c.bApplyLogToAvgFreqValues = false;
+					c.bApplyLogToAvgFreqValues = 0;
 				}
 			}
 			// The registry name bApplyLogToFreqValues fills bApplyLogToRawFreqValues.
 			@string = (string)registryKey.GetValue("bApplyLogToFreqValues");
 			if (@string == null)
 			{
-				c.bApplyLogToRawFreqValues = false;
+				c.bApplyLogToFreqValues = 0;
 			}
 			else
 			{
 				if (bool.Parse(@string))
 				{
-					c.bApplyLogToRawFreqValues = true;
+					c.bApplyLogToFreqValues = 1;
 				}
 				else
 				{
-					c.bApplyLogToRawFreqValues = false;
+					c.bApplyLogToFreqValues = 0;
 				}
 			}
 			@string = (string)registryKey.GetValue("bApplyThresholds");
 			if (@string == null)
 			{
-				c.bApplyThresholds = false;
+				c.bApplyThresholds = 0;
 			}
 			else
 			{
 				if (bool.Parse(@string))
 				{
-					c.bApplyThresholds = true;
+					c.bApplyThresholds = 1;
 				}
 				else
 				{
-					c.bApplyThresholds = false;
+					c.bApplyThresholds = 0;
 				}
 			}
 			@string = (string)registryKey.GetValue("bApplyLog");
 			if (@string == null)
 			{
-				c.bApplyLog = false;
+				c.bApplyLog = 0;
 			}
 			else
 			{
 				if (bool.Parse(@string))
 				{
-					c.bApplyLog = true;
+					c.bApplyLog = 1;
 				}
 				else
 				{
-					c.bApplyLog = false;
+					c.bApplyLog = 0;
 				}
 			}
 			@string = (string)registryKey.GetValue("bApplyRatios");
 			if (@string == null)
 			{
-				c.bApplyRatios = false;
+				c.bApplyRatios = 0;
 			}
 			else
 			{
 				if (bool.Parse(@string))
 				{
-					c.bApplyRatios = true;
+					c.bApplyRatios = 1;
 				}
 				else
 				{
-					c.bApplyRatios = false;
+					c.bApplyRatios = 0;
 				}
 			}
 			@string = (string)registryKey.GetValue("bIgnoreZeroValuesForAvg");
 			if (@string == null)
 			{
-				c.bIgnoreZeroValuesForAvg = false;
+				c.bIgnoreZeroValuesForAvg = 0;
 			}
 			else
 			{
 				if (bool.Parse(@string))
 				{
-					c.bIgnoreZeroValuesForAvg = true;
+					c.bIgnoreZeroValuesForAvg = 1;
 				}
 				else
 				{
-					c.bIgnoreZeroValuesForAvg = false;
+					c.bIgnoreZeroValuesForAvg = 0;
 				}
 			}
 			@string = (string)registryKey.GetValue("bAdjustSensitivity");
 			if (@string == null)
 			{
-				c.bAdjustSensitivity = false;
+				c.featureClearContrast1 = 0;
 			}
 			else
 			{
 				if (bool.Parse(@string))
 				{
-					c.bAdjustSensitivity = true;
+					c.featureClearContrast1 = 1;
 				}
 				else
 				{
-					c.bAdjustSensitivity = false;
+					c.featureClearContrast1 = 0;
 				}
 			}
 			@string = (string)registryKey.GetValue("bAdjustThreshold");
 			if (@string == null)
 			{
-				c.bAdjustThreshold = false;
+				c.bAdjustThreshold = 0;
 			}
 			else
 			{
 				if (bool.Parse(@string))
 				{
-					c.bAdjustThreshold = true;
+					c.bAdjustThreshold = 1;
 				}
 				else
 				{
-					c.bAdjustThreshold = false;
+					c.bAdjustThreshold = 0;
 				}
 			}
 			@string = (string)registryKey.GetValue("bCirclesChange");
@@ -495,49 +495,49 @@ internal partial class Module1
 			_object = registryKey.GetValue("nCirclesNumLines");
 			if (_object == null)
 			{
-				c.iCirclesNumLines = 4;
+				c.nCirclesNumLines = 4;
 			}
 			else
 			{
-				c.iCirclesNumLines = (int)_object;
+				c.nCirclesNumLines = (int)_object;
 			}
 			// The registry name nPenWidth fills the circles pen width only; the other patterns
 			// have their own keys.
 			_object = registryKey.GetValue("nPenWidth");
 			if (_object == null)
 			{
-				c.iCirclesPenWidth = 4;
+				c.nPenWidth = 4;
 			}
 			else
 			{
-				c.iCirclesPenWidth = (int)_object;
+				c.nPenWidth = (int)_object;
 			}
 			_object = registryKey.GetValue("nCirclesChangeSeconds");
 			if (_object == null)
 			{
-				c.iCirclesChangeSeconds = 10;
+				c.nCirclesChangeSeconds = 10;
 			}
 			else
 			{
-				c.iCirclesChangeSeconds = (int)_object;
+				c.nCirclesChangeSeconds = (int)_object;
 			}
 			_object = registryKey.GetValue("nCirclesFalloff");
 			if (_object == null)
 			{
-				c.iCirclesFalloff = 20;
+				c.nCirclesFalloff = 20;
 			}
 			else
 			{
-				c.iCirclesFalloff = (int)_object;
+				c.nCirclesFalloff = (int)_object;
 			}
 			_object = registryKey.GetValue("n3BarsFalloff");
 			if (_object == null)
 			{
-				c.i3BarsFalloff = 20;
+				c.n3BarsFalloff = 20;
 			}
 			else
 			{
-				c.i3BarsFalloff = (int)_object;
+				c.n3BarsFalloff = (int)_object;
 			}
 			@string = (string)registryKey.GetValue("bPatternCardinalHorizontal");
 			if (@string == null)
@@ -590,32 +590,32 @@ internal partial class Module1
 			_object = registryKey.GetValue("nCardinalPenWidth");
 			if (_object == null)
 			{
-				c.iCardinalPenWidth = 4;
+				c.nCardinalPenWidth = 4;
 			}
 			else
 			{
-				c.iCardinalPenWidth = (int)_object;
+				c.nCardinalPenWidth = (int)_object;
 			}
 			_object = registryKey.GetValue("nCardinalFalloff");
 			if (_object == null)
 			{
-				c.iCardinalFalloff = 30;
+				c.nCardinalFalloff = 30;
 			}
 			else
 			{
-				c.iCardinalFalloff = (int)_object;
+				c.nCardinalFalloff = (int)_object;
 			}
 			_object = registryKey.GetValue("nCardinalTension");
 			if (_object == null)
 			{
-				c.iCardinalTension = 50;
+				c.nCardinalTension = 50;
 			}
 			else
 			{
-				c.iCardinalTension = (int)_object;
+				c.nCardinalTension = (int)_object;
 			}
 			// Tension is stored as a percentage; the default 50 gives 0.5.
-			c.dCardinalTension = (double)c.iCardinalTension / 100.0;
+			c.dCardinalTension = (double)c.nCardinalTension / 100.0;
 			@string = (string)registryKey.GetValue("bPatternCircles3");
 			if (@string == null)
 			{
@@ -635,20 +635,20 @@ internal partial class Module1
 			_object = registryKey.GetValue("nCircles3Falloff");
 			if (_object == null)
 			{
-				c.iCircles3Falloff = 10;
+				c.nCircles3Falloff = 10;
 			}
 			else
 			{
-				c.iCircles3Falloff = (int)_object;
+				c.nCircles3Falloff = (int)_object;
 			}
 			_object = registryKey.GetValue("nCircles3PenWidth");
 			if (_object == null)
 			{
-				c.iCircles3PenWidth = 1;
+				c.nCircles3PenWidth = 1;
 			}
 			else
 			{
-				c.iCircles3PenWidth = (int)_object;
+				c.nCircles3PenWidth = (int)_object;
 			}
 			@string = (string)registryKey.GetValue("bPatternPacMan");
 			if (@string == null)
@@ -685,11 +685,11 @@ internal partial class Module1
 			_object = registryKey.GetValue("nPacManFalloff");
 			if (_object == null)
 			{
-				c.iPacManFalloff = 30;
+				c.nPacManFalloff = 30;
 			}
 			else
 			{
-				c.iPacManFalloff = (int)_object;
+				c.nPacManFalloff = (int)_object;
 			}
 			@string = (string)registryKey.GetValue("bTrinocularsSolid");
 			if (@string == null)
@@ -711,98 +711,98 @@ internal partial class Module1
 			_object = registryKey.GetValue("nTrinocularsSolidFalloff");
 			if (_object == null)
 			{
-				c.iTrinocularsSolidFalloff = 15;
+				c.nTrinocularsSolidFalloff = 15;
 			}
 			else
 			{
-				c.iTrinocularsSolidFalloff = (int)_object;
+				c.nTrinocularsSolidFalloff = (int)_object;
 			}
 			@string = (string)registryKey.GetValue("bFadeInOut");
 			if (@string == null)
 			{
-				c.bFadeInOut = false;
+				c.bFadeInOut = 0;
 			}
 			else
 			{
 				if (bool.Parse(@string))
 				{
-					c.bFadeInOut = true;
+					c.bFadeInOut = 1;
 				}
 				else
 				{
-					c.bFadeInOut = false;
+					c.bFadeInOut = 0;
 				}
 			}
 			_object = registryKey.GetValue("nFadeInOutFalloff");
 			if (_object == null)
 			{
-				c.iFadeInOutFalloff = 15;
+				c.nFadeInOutFalloff = 15;
 			}
 			else
 			{
-				c.iFadeInOutFalloff = (int)_object;
+				c.nFadeInOutFalloff = (int)_object;
 			}
 			@string = (string)registryKey.GetValue("bHiFreqCompensation");
 			if (@string == null)
 			{
 				// Defaults to true when absent. Its paired amount below defaults to 500.
-				c.bHiFreqCompensation = true;
+				c.bHiFreqCompensation = 1;
 			}
 			else
 			{
 				if (bool.Parse(@string))
 				{
-					c.bHiFreqCompensation = true;
+					c.bHiFreqCompensation = 1;
 				}
 				else
 				{
-					c.bHiFreqCompensation = false;
+					c.bHiFreqCompensation = 0;
 				}
 			}
 			_object = registryKey.GetValue("nHiFreqCompensation");
 			if (_object == null)
 			{
-				c.iHiFreqCompensation = 500;
+				c.nHiFreqCompensation = 500;
 			}
 			else
 			{
-				c.iHiFreqCompensation = (int)_object;
+				c.nHiFreqCompensation = (int)_object;
 			}
 			// The registry name bAnalyzer2 fills bBetterAnalyzer, and the next two keys keep the
 			// same naming split.
 			@string = (string)registryKey.GetValue("bAnalyzer2");
 			if (@string == null)
 			{
-				c.bBetterAnalyzer = false;
+				c.bAnalyzer2 = 0;
 			}
 			else
 			{
 				if (bool.Parse(@string))
 				{
-					c.bBetterAnalyzer = true;
+					c.bAnalyzer2 = 1;
 				}
 				else
 				{
-					c.bBetterAnalyzer = false;
+					c.bAnalyzer2 = 0;
 				}
 			}
 			_object = registryKey.GetValue("nAnalyzer2BarsPerLowRange");
 			if (_object == null)
 			{
-				c.iNumLowBars_BetterAnalyzer = 1;
+				c.nAnalyzer2BarsPerLowRange = 1;
 			}
 			else
 			{
-				c.iNumLowBars_BetterAnalyzer = (int)_object;
+				c.nAnalyzer2BarsPerLowRange = (int)_object;
 			}
 			_object = registryKey.GetValue("nBetterAnalyzerFalloff");
 			if (_object == null)
 			{
-				c.iBetterAnalyzerFalloff = 20;
+				c.nBetterAnalyzerFalloff = 20;
 			}
 			else
 			{
-				c.iBetterAnalyzerFalloff = (int)_object;
+				c.nBetterAnalyzerFalloff = (int)_object;
 			}
 			// Slide-show settings follow. Each pattern has an enable flag and a weight, with a
 			// default weight of 10, so enabled patterns are weighted equally unless changed.
@@ -825,20 +825,20 @@ internal partial class Module1
 			_object = registryKey.GetValue("nSlideShowPatternCount");
 			if (_object == null)
 			{
-				c.iSlideShowPatternCount = 2;
+				c.nSlideShowPatternCount = 2;
 			}
 			else
 			{
-				c.iSlideShowPatternCount = (int)_object;
+				c.nSlideShowPatternCount = (int)_object;
 			}
 			_object = registryKey.GetValue("nSlideShowSeconds");
 			if (_object == null)
 			{
-				c.iSlideShowSeconds = 5;
+				c.nSlideShowSeconds = 5;
 			}
 			else
 			{
-				c.iSlideShowSeconds = (int)_object;
+				c.nSlideShowSeconds = (int)_object;
 			}
 			@string = (string)registryKey.GetValue("bSSCircles");
 			if (@string == null)
@@ -861,47 +861,47 @@ internal partial class Module1
 			_object = registryKey.GetValue("nSSCirclesWeight");
 			if (_object == null)
 			{
-				c.iSSCirclesWeight = 10;
+				c.nSSCirclesWeight = 10;
 			}
 			else
 			{
-				c.iSSCirclesWeight = (int)_object;
+				c.nSSCirclesWeight = (int)_object;
 			}
 			_object = registryKey.GetValue("nSSCirclesNumLinesLow");
 			if (_object == null)
 			{
-				c.iSSCirclesNumLinesLow = 1;
+				c.nSSCirclesNumLinesLow = 1;
 			}
 			else
 			{
-				c.iSSCirclesNumLinesLow = (int)_object;
+				c.nSSCirclesNumLinesLow = (int)_object;
 			}
 			_object = registryKey.GetValue("nSSCirclesNumLinesHi");
 			if (_object == null)
 			{
-				c.iSSCirclesNumLinesHi = 33;
+				c.nSSCirclesNumLinesHi = 33;
 			}
 			else
 			{
-				c.iSSCirclesNumLinesHi = (int)_object;
+				c.nSSCirclesNumLinesHi = (int)_object;
 			}
 			_object = registryKey.GetValue("nSSCirclesPenWidthLow");
 			if (_object == null)
 			{
-				c.iSSCirclesPenWidthLow = 2;
+				c.nSSCirclesPenWidthLow = 2;
 			}
 			else
 			{
-				c.iSSCirclesPenWidthLow = (int)_object;
+				c.nSSCirclesPenWidthLow = (int)_object;
 			}
 			_object = registryKey.GetValue("nSSCirclesPenWidthHi");
 			if (_object == null)
 			{
-				c.iSSCirclesPenWidthHi = 12;
+				c.nSSCirclesPenWidthHi = 12;
 			}
 			else
 			{
-				c.iSSCirclesPenWidthHi = (int)_object;
+				c.nSSCirclesPenWidthHi = (int)_object;
 			}
 			@string = (string)registryKey.GetValue("bSSBetterAnalyzer");
 			if (@string == null)
@@ -922,29 +922,29 @@ internal partial class Module1
 			_object = registryKey.GetValue("nSSBetterAnalyzerWeight");
 			if (_object == null)
 			{
-				c.iSSBetterAnalyzerWeight = 10;
+				c.nSSBetterAnalyzerWeight = 10;
 			}
 			else
 			{
-				c.iSSBetterAnalyzerWeight = (int)_object;
+				c.nSSBetterAnalyzerWeight = (int)_object;
 			}
 			_object = registryKey.GetValue("nSSBetterAnalyzerNumBarsLow");
 			if (_object == null)
 			{
-				c.iSSBetterAnalyzerNumBarsLow = 1;
+				c.nSSBetterAnalyzerNumBarsLow = 1;
 			}
 			else
 			{
-				c.iSSBetterAnalyzerNumBarsLow = (int)_object;
+				c.nSSBetterAnalyzerNumBarsLow = (int)_object;
 			}
 			_object = registryKey.GetValue("nSSBetterAnalyzerNumBarsHi");
 			if (_object == null)
 			{
-				c.iSSBetterAnalyzerNumBarsHi = 14;
+				c.nSSBetterAnalyzerNumBarsHi = 14;
 			}
 			else
 			{
-				c.iSSBetterAnalyzerNumBarsHi = (int)_object;
+				c.nSSBetterAnalyzerNumBarsHi = (int)_object;
 			}
 			@string = (string)registryKey.GetValue("bSSPopeVertical");
 			if (@string == null)
@@ -965,49 +965,49 @@ internal partial class Module1
 			_object = registryKey.GetValue("nSSPopeVerticalWeight");
 			if (_object == null)
 			{
-				c.iSSPopeVerticalWeight = 10;
+				c.nSSPopeVerticalWeight = 10;
 			}
 			else
 			{
-				c.iSSPopeVerticalWeight = (int)_object;
+				c.nSSPopeVerticalWeight = (int)_object;
 			}
 			_object = registryKey.GetValue("nSSPopeVerticalPenWidthLow");
 			if (_object == null)
 			{
-				c.iSSPopeVerticalPenWidthLow = 2;
+				c.nSSPopeVerticalPenWidthLow = 2;
 			}
 			else
 			{
-				c.iSSPopeVerticalPenWidthLow = (int)_object;
+				c.nSSPopeVerticalPenWidthLow = (int)_object;
 			}
 			_object = registryKey.GetValue("nSSPopeVerticalPenWidthHi");
 			if (_object == null)
 			{
-				c.iSSPopeVerticalPenWidthHi = 12;
+				c.nSSPopeVerticalPenWidthHi = 12;
 			}
 			else
 			{
-				c.iSSPopeVerticalPenWidthHi = (int)_object;
+				c.nSSPopeVerticalPenWidthHi = (int)_object;
 			}
 			_object = registryKey.GetValue("nSSPopeVerticalTensionLow");
 			if (_object == null)
 			{
 				// Tension low and high both default to 55, so this range is a single value unless
 				// the user sets it.
-				c.iSSPopeVerticalTensionLow = 55;
+				c.nSSPopeVerticalTensionLow = 55;
 			}
 			else
 			{
-				c.iSSPopeVerticalTensionLow = (int)_object;
+				c.nSSPopeVerticalTensionLow = (int)_object;
 			}
 			_object = registryKey.GetValue("nSSPopeVerticalTensionHi");
 			if (_object == null)
 			{
-				c.iSSPopeVerticalTensionHi = 55;
+				c.nSSPopeVerticalTensionHi = 55;
 			}
 			else
 			{
-				c.iSSPopeVerticalTensionHi = (int)_object;
+				c.nSSPopeVerticalTensionHi = (int)_object;
 			}
 			@string = (string)registryKey.GetValue("bSSPopeHorizontal");
 			if (@string == null)
@@ -1028,47 +1028,47 @@ internal partial class Module1
 			_object = registryKey.GetValue("nSSPopeHorizontalWeight");
 			if (_object == null)
 			{
-				c.iSSPopeHorizontalWeight = 10;
+				c.nSSPopeHorizontalWeight = 10;
 			}
 			else
 			{
-				c.iSSPopeHorizontalWeight = (int)_object;
+				c.nSSPopeHorizontalWeight = (int)_object;
 			}
 			_object = registryKey.GetValue("nSSPopeHorizontalPenWidthLow");
 			if (_object == null)
 			{
-				c.iSSPopeHorizontalPenWidthLow = 2;
+				c.nSSPopeHorizontalPenWidthLow = 2;
 			}
 			else
 			{
-				c.iSSPopeHorizontalPenWidthLow = (int)_object;
+				c.nSSPopeHorizontalPenWidthLow = (int)_object;
 			}
 			_object = registryKey.GetValue("nSSPopeHorizontalPenWidthHi");
 			if (_object == null)
 			{
-				c.iSSPopeHorizontalPenWidthHi = 12;
+				c.nSSPopeHorizontalPenWidthHi = 12;
 			}
 			else
 			{
-				c.iSSPopeHorizontalPenWidthHi = (int)_object;
+				c.nSSPopeHorizontalPenWidthHi = (int)_object;
 			}
 			_object = registryKey.GetValue("nSSPopeHorizontalTensionLow");
 			if (_object == null)
 			{
-				c.iSSPopeHorizontalTensionLow = 55;
+				c.nSSPopeHorizontalTensionLow = 55;
 			}
 			else
 			{
-				c.iSSPopeHorizontalTensionLow = (int)_object;
+				c.nSSPopeHorizontalTensionLow = (int)_object;
 			}
 			_object = registryKey.GetValue("nSSPopeHorizontalTensionHi");
 			if (_object == null)
 			{
-				c.iSSPopeHorizontalTensionHi = 55;
+				c.nSSPopeHorizontalTensionHi = 55;
 			}
 			else
 			{
-				c.iSSPopeHorizontalTensionHi = (int)_object;
+				c.nSSPopeHorizontalTensionHi = (int)_object;
 			}
 			@string = (string)registryKey.GetValue("bSS3Bars");
 			if (@string == null)
@@ -1089,30 +1089,30 @@ internal partial class Module1
 			_object = registryKey.GetValue("nSS3BarsWeight");
 			if (_object == null)
 			{
-				c.iSS3BarsWeight = 10;
+				c.nSS3BarsWeight = 10;
 			}
 			else
 			{
-				c.iSS3BarsWeight = (int)_object;
+				c.nSS3BarsWeight = (int)_object;
 			}
 			_object = registryKey.GetValue("nSS3BarsPenWidthLow");
 			if (_object == null)
 			{
 				// Pen width low and high both default to 30.
-				c.iSS3BarsPenWidthLow = 30;
+				c.nSS3BarsPenWidthLow = 30;
 			}
 			else
 			{
-				c.iSS3BarsPenWidthLow = (int)_object;
+				c.nSS3BarsPenWidthLow = (int)_object;
 			}
 			_object = registryKey.GetValue("nSS3BarsPenWidthHi");
 			if (_object == null)
 			{
-				c.iSS3BarsPenWidthHi = 30;
+				c.nSS3BarsPenWidthHi = 30;
 			}
 			else
 			{
-				c.iSS3BarsPenWidthHi = (int)_object;
+				c.nSS3BarsPenWidthHi = (int)_object;
 			}
 			@string = (string)registryKey.GetValue("bSSTrinocularsStandard");
 			if (@string == null)
@@ -1133,11 +1133,11 @@ internal partial class Module1
 			_object = registryKey.GetValue("nSSTrinocularsStandardWeight");
 			if (_object == null)
 			{
-				c.iSSTrinocularsStandardWeight = 10;
+				c.nSSTrinocularsStandardWeight = 10;
 			}
 			else
 			{
-				c.iSSTrinocularsStandardWeight = (int)_object;
+				c.nSSTrinocularsStandardWeight = (int)_object;
 			}
 			@string = (string)registryKey.GetValue("bSSTrinocularsSolid");
 			if (@string == null)
@@ -1158,11 +1158,11 @@ internal partial class Module1
 			_object = registryKey.GetValue("nSSTrinocularsSolidWeight");
 			if (_object == null)
 			{
-				c.iSSTrinocularsSolidWeight = 10;
+				c.nSSTrinocularsSolidWeight = 10;
 			}
 			else
 			{
-				c.iSSTrinocularsSolidWeight = (int)_object;
+				c.nSSTrinocularsSolidWeight = (int)_object;
 			}
 			@string = (string)registryKey.GetValue("bSSFadeInOut");
 			if (@string == null)
@@ -1183,11 +1183,11 @@ internal partial class Module1
 			_object = registryKey.GetValue("nSSFadeInOutWeight");
 			if (_object == null)
 			{
-				c.iSSFadeInOutWeight = 10;
+				c.nSSFadeInOutWeight = 10;
 			}
 			else
 			{
-				c.iSSFadeInOutWeight = (int)_object;
+				c.nSSFadeInOutWeight = (int)_object;
 			}
 			@string = (string)registryKey.GetValue("bSSPacmanStandard");
 			if (@string == null)
@@ -1208,11 +1208,11 @@ internal partial class Module1
 			_object = registryKey.GetValue("nSSPacmanStandardWeight");
 			if (_object == null)
 			{
-				c.iSSPacmanStandardWeight = 10;
+				c.nSSPacmanStandardWeight = 10;
 			}
 			else
 			{
-				c.iSSPacmanStandardWeight = (int)_object;
+				c.nSSPacmanStandardWeight = (int)_object;
 			}
 			@string = (string)registryKey.GetValue("bSSPacmanBullseye");
 			if (@string == null)
@@ -1233,11 +1233,11 @@ internal partial class Module1
 			_object = registryKey.GetValue("nSSPacmanBullseyeWeight");
 			if (_object == null)
 			{
-				c.iSSPacmanBullseyeWeight = 10;
+				c.nSSPacmanBullseyeWeight = 10;
 			}
 			else
 			{
-				c.iSSPacmanBullseyeWeight = (int)_object;
+				c.nSSPacmanBullseyeWeight = (int)_object;
 			}
 			@string = (string)registryKey.GetValue("bSSVaryColors");
 			if (@string == null)

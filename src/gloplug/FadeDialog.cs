@@ -34,7 +34,7 @@ namespace gloplug
             {
         // Runs only when disposing, not from a finalizer; globaldata must already point at the
         // block.
-        unsafe { *(sbyte*) ((byte*)globaldata + 368) = 0; }
+        unsafe { globaldata->bFadeInOutdlg = 0; }
                 if(components != null)
                 {
                     components.Dispose();
@@ -105,7 +105,7 @@ namespace gloplug
             bDoNotResetSettings = true;
             // Throws ArgumentOutOfRangeException if the stored int is outside 1 to 100, and the
             // flag then stays set.
-            unsafe { numericUpDownFade.Value = *(int*) ((byte*)globaldata + 364); }
+            unsafe { numericUpDownFade.Value = globaldata->nFadeInOutFalloff; }
             bDoNotResetSettings = false;
         }
 
@@ -113,8 +113,8 @@ namespace gloplug
         {
             if (bDoNotResetSettings) 
         return;
-            // Same offset that SetValuesFromGlobalData reads.
-            unsafe { *(int*) ((byte*)globaldata + 364) = (int)numericUpDownFade.Value; }
+            // Same field that SetValuesFromGlobalData reads.
+            unsafe { globaldata->nFadeInOutFalloff = (int)numericUpDownFade.Value; }
         }
 
         private void numericUpDownFade_ValueChanged(object sender, EventArgs e)

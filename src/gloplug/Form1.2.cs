@@ -24,7 +24,7 @@ namespace gloplug
 		{
 			// Only one config dialog exists at a time. The flag is set here and is expected to be
 			// cleared when the dialog closes.
-			if(globaldata->bConfigDialogUp)
+			if(globaldata->connected)
 			{
 				gpc.Activate();
 				gpc.BringToFront();
@@ -33,7 +33,7 @@ namespace gloplug
 			else
 			{
 				gpc = new gloplugconfig();
-				globaldata->bConfigDialogUp = true;
+				globaldata->connected = true;
 
 				//Set up  Config Data.
 				gpc.globaldata = globaldata;
@@ -78,8 +78,8 @@ namespace gloplug
 			// painting stops until it is set again.
 			if(stats != null)
 			{
-				stats->nWidth = this.Width;
-				stats->nHeight = this.Height;
+				stats->nCurrentScreenWidth = this.Width;
+				stats->nCurrentScreenHeight = this.Height;
 				if(globaldata->bWindowResetNeeded == true)
 				{
 					ResetSettings();
@@ -160,12 +160,12 @@ namespace gloplug
 					}
 				}
 			}
-			else if(globaldata->bThemeDrawn == 1)
+			else if(globaldata->bRedrawNow)
 			{
 				//just do redraw - no statistics or calcs.
-				clrTemp = Color.FromArgb(globaldata->clrBackGround);
+				clrTemp = Color.FromArgb(globaldata->argbScreenColor);
 				this.BackColor = clrTemp;
-				globaldata->bThemeDrawn = 0;
+				globaldata->bRedrawNow = false;
 			}
 
 		}
@@ -231,7 +231,7 @@ namespace gloplug
 			if(listBoxMessages.Visible == false)
 				return;
 
-			if(globaldata->bConfigDialogUp)
+			if(globaldata->connected)
 			{
 				gpc.Msg(szMessage);
 			}
@@ -255,7 +255,7 @@ namespace gloplug
 
 		unsafe private void MsgClear()
 		{
-			if(globaldata->bConfigDialogUp)
+			if(globaldata->connected)
 			{
 				gpc.MsgClear();
 			}
@@ -291,10 +291,10 @@ namespace gloplug
 
 			// Changes to nTimerInterval, for example from the config dialog, take effect on the
 			// next tick.
-			if(timerMyTimer.Interval != globaldata->nTimerInterval)
+			if(timerMyTimer.Interval != globaldata->nTimerValue)
 			{
-				StatusMsg("Resetting timer interval in timer tick routine to " + globaldata->nTimerInterval);
-				timerMyTimer.Interval = globaldata->nTimerInterval;
+				StatusMsg("Resetting timer interval in timer tick routine to " + globaldata->nTimerValue);
+				timerMyTimer.Interval = globaldata->nTimerValue;
 			}
 		}
 
@@ -308,12 +308,12 @@ namespace gloplug
 			textBoxError.Visible = false;
 			globaldata -> nTimerTicks = 0;
 			// Zero or negative intervals fall back to 33 ms.
-			if(globaldata->nTimerInterval <= 0)
-				globaldata->nTimerInterval = 33;  //about 30 frames per second.  This is just a default value.
+			if(globaldata->nTimerValue <= 0)
+				globaldata->nTimerValue = 33;  //about 30 frames per second.  This is just a default value.
 
-			timerMyTimer.Interval = globaldata ->nTimerInterval;
+			timerMyTimer.Interval = globaldata ->nTimerValue;
 			timerMyTimer.Start();
-			StatusMsg("STARTED!  Timer started.  Interval = " + globaldata->nTimerInterval);
+			StatusMsg("STARTED!  Timer started.  Interval = " + globaldata->nTimerValue);
 			// The settings reset waits briefly after the timer starts.
 			System.Threading.Thread.Sleep(400);
 
@@ -366,18 +366,18 @@ namespace gloplug
 			// bin 0.
 			for(int i=300; i>=0; i--)
 			{
-				Msg("Orig Data " + i + " = " + globaldata ->  FFTFreqsF[i] + "  " + globaldata->  FFTFreqsF[(1024)+i] + ", Mod Data " + globaldata->  dValues[i] + "  " + globaldata->  dValues[(1024)+i]);
+				Msg("Orig Data " + i + " = " + globaldata ->  analyzer_buckets[i] + "  " + globaldata->  analyzer_buckets[(1024)+i] + ", Mod Data " + globaldata->  dValues[i] + "  " + globaldata->  dValues[(1024)+i]);
 			}
 
 			Msg("nTimerTicks = " + globaldata->nTimerTicks);
 			if(stats != null)
 			{
-				Msg("Window Width = " + stats->nWidth);
+				Msg("Window Width = " + stats->nCurrentScreenWidth);
 				Msg("Window Width scale = " + stats->dWidthScale);
 				Msg("nMaxSensitizedValue = " + stats->nMaxSensitizedValue);
-				Msg("dAvgLow = "  + stats->dAvg);
-				Msg("dAvgMid = "  + stats->d2Avg);
-				Msg("dAvgHi  = "  + stats->d4Avg);
+				Msg("dAvgLow = "  + stats->averageIntLeftMusic);
+				Msg("dAvgMid = "  + stats->averageIntCenterMusic);
+				Msg("dAvgHi  = "  + stats->averageIntRightMusic);
 
 			}
 			else
@@ -421,19 +421,19 @@ namespace gloplug
 			int n = 0;
 			double	dTemp;
 
-			for(n = globaldata->nRange1Min; n<=globaldata->nRange1Max; n++)
+			for(n = globaldata->nMinFreqToAnalyze; n<=globaldata->nMaxFreqToAnalyze; n++)
 			{
-				if(stats->dAvg > .1)
+				if(stats->averageIntLeftMusic > .1)
 				{
-					if(globaldata->dValues[n] > stats->dAvg)
+					if(globaldata->dValues[n] > stats->averageIntLeftMusic)
 					{
-						dTemp = globaldata->dValues[n] / stats->dAvg;
+						dTemp = globaldata->dValues[n] / stats->averageIntLeftMusic;
 						if(dTemp > 1.0)
 							globaldata->dValues[n] = globaldata->dValues[n]*dTemp;
 					}
-					if(globaldata->dValues[1024+n] > stats->dAvg)
+					if(globaldata->dValues[1024+n] > stats->averageIntLeftMusic)
 					{
-						dTemp = globaldata->dValues[1024+n] / stats->dAvg;
+						dTemp = globaldata->dValues[1024+n] / stats->averageIntLeftMusic;
 						if(dTemp > 1.0)
 							globaldata->dValues[1024+n] = globaldata->dValues[1024+n]*dTemp;
 					}
@@ -442,20 +442,20 @@ namespace gloplug
 				
 			}
 
-			for(n = globaldata->nRange2Min; n<=globaldata->nRange2Max; n++)
+			for(n = globaldata->nMinFreqToAnalyzeMid; n<=globaldata->nMaxFreqToAnalyzeMid; n++)
 			{
-				if(stats->d2Avg > .1)
+				if(stats->averageIntCenterMusic > .1)
 				{
-					if(globaldata->dValues[n] > stats->d2Avg)
+					if(globaldata->dValues[n] > stats->averageIntCenterMusic)
 					{
-						dTemp = globaldata->dValues[n] / stats->d2Avg;
+						dTemp = globaldata->dValues[n] / stats->averageIntCenterMusic;
 						if(dTemp > 1.0)
 							globaldata->dValues[n] = globaldata->dValues[n]*dTemp;
 
 					}
-					if(globaldata->dValues[1024+n] > stats->d2Avg )
+					if(globaldata->dValues[1024+n] > stats->averageIntCenterMusic )
 					{
-						dTemp = globaldata->dValues[1024+n] / stats->d2Avg;
+						dTemp = globaldata->dValues[1024+n] / stats->averageIntCenterMusic;
 						if(dTemp > 1.0)
 							globaldata->dValues[1024+n] = globaldata->dValues[1024+n]*dTemp;
 					}
@@ -464,19 +464,19 @@ namespace gloplug
 				
 			}
 
-			for(n = globaldata->nRange4Min; n<=globaldata->nRange4Max; n++)
+			for(n = globaldata->nMinFreqToAnalyzeHi; n<=globaldata->nMaxFreqToAnalyzeHi; n++)
 			{
-				if(stats->d4Avg > .1)
+				if(stats->averageIntRightMusic > .1)
 				{
-					if(globaldata->dValues[n] > stats->d4Avg)
+					if(globaldata->dValues[n] > stats->averageIntRightMusic)
 					{
-						dTemp = globaldata->dValues[n] / stats->d4Avg;
+						dTemp = globaldata->dValues[n] / stats->averageIntRightMusic;
 						if(dTemp > 1.0)
 							globaldata->dValues[n] = globaldata->dValues[n]*dTemp;
 					}
-					if(globaldata->dValues[1024+n] > stats->d4Avg )
+					if(globaldata->dValues[1024+n] > stats->averageIntRightMusic )
 					{
-						dTemp = globaldata->dValues[1024+n] / stats->d4Avg;
+						dTemp = globaldata->dValues[1024+n] / stats->averageIntRightMusic;
 						if(dTemp > 1.0)
 							globaldata->dValues[1024+n] = globaldata->dValues[1024+n]*dTemp;
 					}
@@ -507,18 +507,18 @@ namespace gloplug
 
 		/// <summary>
 		/// Per band, sums the left half of dValues (index n) and the right half (1024+n) separately
-		/// and averages the two. Totals are added to, never reset here, so the caller must zero
-		/// them before each pass.
+		/// and averages the two. The totals start from zero on every pass.
 		/// </summary>
 		unsafe private void StatsComputeAverages()
 		{
+			Module1.isj(stats);
 			int n = 0;
 			double dThreshold = 1.0;
 			stats->nLessThanA = 0;
 			stats->nLessThanB1 = 0;
-			for(n = globaldata->nRange1Min; n<=globaldata->nRange1Max; n++)
+			for(n = globaldata->nMinFreqToAnalyze; n<=globaldata->nMaxFreqToAnalyze; n++)
 			{
-				if(globaldata->bCollectClassic)
+				if(globaldata->bIgnoreZeroValuesForAvg != 0)
 				{
 					if(globaldata->dValues[n] < dThreshold)
 						stats->nLessThanA = stats->nLessThanA + 1;
@@ -537,14 +537,14 @@ namespace gloplug
 			// when bCollectClassic is set; otherwise every bin counts.
 			stats->dAvgA = stats->dTotal / (n + 1 - stats->nLessThanA);
 			stats->dAvgA1 = stats->dTotalB1 / (n + 1 - stats->nLessThanB1);
-			stats->dAvg = stats->dAvgA + stats->dAvgA1;
-			stats->dAvg = stats->dAvg / 2.0;
+			stats->averageIntLeftMusic = stats->dAvgA + stats->dAvgA1;
+			stats->averageIntLeftMusic = stats->averageIntLeftMusic / 2.0;
 
 			stats->nLessThanA2 = 0;
 			stats->nLessThanB2 = 0;
-			for(n = globaldata->nRange2Min; n<=globaldata->nRange2Max; n++)
+			for(n = globaldata->nMinFreqToAnalyzeMid; n<=globaldata->nMaxFreqToAnalyzeMid; n++)
 			{
-				if(globaldata->bCollectClassic)
+				if(globaldata->bIgnoreZeroValuesForAvg != 0)
 				{
 					if(globaldata->dValues[n] < dThreshold)
 						stats->nLessThanA2 = stats->nLessThanA2 + 1;
@@ -560,15 +560,15 @@ namespace gloplug
 
 			stats->d2AvgA = stats->d2Total / (n + 1 - stats->nLessThanA2);
 			stats->d2AvgA1 = stats->d2Total2 / (n + 1 - stats->nLessThanB2);
-			stats->d2Avg = stats->d2AvgA + stats->d2AvgA1;
-			stats->d2Avg = stats->d2Avg / 2.0;
+			stats->averageIntCenterMusic = stats->d2AvgA + stats->d2AvgA1;
+			stats->averageIntCenterMusic = stats->averageIntCenterMusic / 2.0;
 
 
 			stats->nLessThanA4 = 0;
 			stats->nLessThanB4 = 0;
-			for(n = globaldata->nRange4Min; n<=globaldata->nRange4Max; n++)
+			for(n = globaldata->nMinFreqToAnalyzeHi; n<=globaldata->nMaxFreqToAnalyzeHi; n++)
 			{
-				if(globaldata->bCollectClassic)
+				if(globaldata->bIgnoreZeroValuesForAvg != 0)
 				{
 					if(globaldata->dValues[n] < dThreshold)
 						stats->nLessThanA4 = stats->nLessThanA4 + 1;
@@ -583,8 +583,8 @@ namespace gloplug
 
 			stats->d4AvgA = stats->d4Total / (n + 1 - stats->nLessThanA4);
 			stats->d4AvgA1 = stats->d4Total2 / (n + 1 - stats->nLessThanB4);
-			stats->d4Avg = stats->d4AvgA + stats->d4AvgA1;
-			stats->d4Avg = stats->d4Avg / 2.0;
+			stats->averageIntRightMusic = stats->d4AvgA + stats->d4AvgA1;
+			stats->averageIntRightMusic = stats->averageIntRightMusic / 2.0;
 
 		}
 
@@ -600,32 +600,32 @@ namespace gloplug
 			double	dThreshold = 1.0;
 			double	dMinZero = 0.0;
 
-			for(n = globaldata->nRange1Min; n<=globaldata->nRange1Max; n++)
+			for(n = globaldata->nMinFreqToAnalyze; n<=globaldata->nMaxFreqToAnalyze; n++)
 			{
-				globaldata->dValues[n] = globaldata->dValues[n] - globaldata->nMinimum1;
+				globaldata->dValues[n] = globaldata->dValues[n] - globaldata->nLowFreqThreshold;
 				if(globaldata->dValues[n] < dThreshold)
 					globaldata->dValues[n] = dMinZero;
-				globaldata->dValues[(1024)+n] = globaldata->dValues[(1024)+n] - globaldata->nMinimum1;
+				globaldata->dValues[(1024)+n] = globaldata->dValues[(1024)+n] - globaldata->nLowFreqThreshold;
 				if(globaldata->dValues[1024+n] < dThreshold)
 					globaldata->dValues[1024+n] = dMinZero;
 			}
 
-			for(n = globaldata->nRange2Min; n<=globaldata->nRange2Max; n++)
+			for(n = globaldata->nMinFreqToAnalyzeMid; n<=globaldata->nMaxFreqToAnalyzeMid; n++)
 			{
-				globaldata->dValues[n] = globaldata->dValues[n] - globaldata->nMinimum2;
+				globaldata->dValues[n] = globaldata->dValues[n] - globaldata->nMidFreqThreshold;
 				if(globaldata->dValues[n] < dThreshold)
 					globaldata->dValues[n] = dMinZero;
-				globaldata->dValues[(1024)+n] = globaldata->dValues[(1024)+n] - globaldata->nMinimum2;
+				globaldata->dValues[(1024)+n] = globaldata->dValues[(1024)+n] - globaldata->nMidFreqThreshold;
 				if(globaldata->dValues[1024+n] < dThreshold)
 					globaldata->dValues[1024+n] = dMinZero;
 			}
 
-			for(n = globaldata->nRange4Min; n<=globaldata->nRange4Max; n++)
+			for(n = globaldata->nMinFreqToAnalyzeHi; n<=globaldata->nMaxFreqToAnalyzeHi; n++)
 			{
-				globaldata->dValues[n] = globaldata->dValues[n] - globaldata->nMinimum4;
+				globaldata->dValues[n] = globaldata->dValues[n] - globaldata->nHiFreqThreshold;
 				if(globaldata->dValues[n] < dThreshold)
 					globaldata->dValues[n] = dMinZero;
-				globaldata->dValues[(1024)+n] = globaldata->dValues[(1024)+n] - globaldata->nMinimum4;
+				globaldata->dValues[(1024)+n] = globaldata->dValues[(1024)+n] - globaldata->nHiFreqThreshold;
 				if(globaldata->dValues[1024+n] < dThreshold)
 					globaldata->dValues[1024+n] = dMinZero;
 			}
@@ -661,9 +661,9 @@ namespace gloplug
 		{
 			// Applies the same v * ln(v + 2) curve to the band averages, keeping them on the same
 			// scale as the bins from StatsApplyLogToFreqValues.
-			stats->dAvg = stats->dAvg * Math.Log(stats->dAvg + 2);
-			stats->d2Avg = stats->d2Avg * Math.Log(stats->d2Avg + 2);
-			stats->d4Avg = stats->d4Avg * Math.Log(stats->d4Avg + 2);
+			stats->averageIntLeftMusic = stats->averageIntLeftMusic * Math.Log(stats->averageIntLeftMusic + 2);
+			stats->averageIntCenterMusic = stats->averageIntCenterMusic * Math.Log(stats->averageIntCenterMusic + 2);
+			stats->averageIntRightMusic = stats->averageIntRightMusic * Math.Log(stats->averageIntRightMusic + 2);
 		}
 
 		/// <summary>
@@ -684,25 +684,25 @@ namespace gloplug
 			temp = temp * .95;
 			nMax = (int) temp;
 
-			stats->ndAv = (int) (stats->dAvg * stats->nSensitivity1);
-			stats->nd2Av = (int) (stats->d2Avg * stats->nSensitivity2);
-			stats->nd4Av = (int) (stats->d4Avg * stats->nSensitivity4);
-			stats->bAdjustedS1 = false;
-			stats->bAdjustedS2 = false;
-			stats->bAdjustedS4 = false;
+			stats->tmpVerAverage = (int) (stats->averageIntLeftMusic * stats->nSensitivity1);
+			stats->tmpHorAverage = (int) (stats->averageIntCenterMusic * stats->nSensitivity2);
+			stats->tmpDifAverage = (int) (stats->averageIntRightMusic * stats->nSensitivity4);
+			stats->tooHighVer = 0;
+			stats->tooHighHor = 0;
+			stats->tooHighDif = 0;
 
 			// The loop ends because each pass lowers the product by 5%. Example: avg 50,
 			// sensitivity 4, nMax 95 gives 200, then 190, 180, ... 154, 147, 139, ..., stopping at
 			// 95 or below after about 15 passes.
-			if((stats->ndAv > nMax) && (globaldata->bAutomaticSensitivityMode == 1))
+			if((stats->tmpVerAverage > nMax) && (globaldata->featureClearContrast1 == 1))
 			{
-				while(stats->ndAv > nMax)
+				while(stats->tmpVerAverage > nMax)
 				{
 					stats->nSensitivity1 = stats->nSensitivity1 * .95;
-					stats->ndAv = (int) (stats->dAvg *  stats->nSensitivity1);
+					stats->tmpVerAverage = (int) (stats->averageIntLeftMusic *  stats->nSensitivity1);
 				}
-				stats->bAdjustedS1 = true;
-				if(globaldata->bConfigDialogUp)
+				stats->tooHighVer = 1;
+				if(globaldata->connected)
 				{
 					// Keeps the open config dialog's sensitivity fields in step with the values
 					// the loop just lowered.
@@ -713,15 +713,15 @@ namespace gloplug
 				}
 			}
 
-			if((stats->nd2Av > nMax) && (globaldata->bAutomaticSensitivityMode == 1))
+			if((stats->tmpHorAverage > nMax) && (globaldata->featureClearContrast1 == 1))
 			{
-				while(stats->nd2Av > nMax)
+				while(stats->tmpHorAverage > nMax)
 				{
 					stats->nSensitivity2 = stats->nSensitivity2 * .95;
-					stats->nd2Av = (int) (stats->d2Avg *  stats->nSensitivity2);
+					stats->tmpHorAverage = (int) (stats->averageIntCenterMusic *  stats->nSensitivity2);
 				}
-				stats->bAdjustedS2 = true;
-				if(globaldata->bConfigDialogUp)
+				stats->tooHighHor = 1;
+				if(globaldata->connected)
 				{
 					gpc.ResetSensitivities(
 						stats->nSensitivity1,
@@ -730,15 +730,15 @@ namespace gloplug
 				}
 			}
 
-			if((stats->nd4Av > nMax) && (globaldata->bAutomaticSensitivityMode == 1))
+			if((stats->tmpDifAverage > nMax) && (globaldata->featureClearContrast1 == 1))
 			{
-				while(stats->nd4Av > nMax)
+				while(stats->tmpDifAverage > nMax)
 				{
 					stats->nSensitivity4 = stats->nSensitivity4 * .95;
-					stats->nd4Av = (int) (stats->d4Avg *  stats->nSensitivity4);
+					stats->tmpDifAverage = (int) (stats->averageIntRightMusic *  stats->nSensitivity4);
 				}
-				stats->bAdjustedS4 = true;
-				if(globaldata->bConfigDialogUp)
+				stats->tooHighDif = 1;
+				if(globaldata->connected)
 				{
 					gpc.ResetSensitivities(
 						stats->nSensitivity1,
@@ -764,22 +764,22 @@ namespace gloplug
 			temp = temp * .98;
 			nMax = (int) temp;
 
-			stats->ndAv = (int) (stats->dAvg * stats->dSensitivity1R3);
-			stats->nd2Av = (int) (stats->d2Avg * stats->dSensitivity2R3);
-			stats->nd4Av = (int) (stats->d4Avg * stats->dSensitivity4R3);
-			stats->bAdjustedS1 = false;
-			stats->bAdjustedS2 = false;
-			stats->bAdjustedS4 = false;
+			stats->tmpVerAverage = (int) (stats->averageIntLeftMusic * stats->dSensitivity1R3);
+			stats->tmpHorAverage = (int) (stats->averageIntCenterMusic * stats->dSensitivity2R3);
+			stats->tmpDifAverage = (int) (stats->averageIntRightMusic * stats->dSensitivity4R3);
+			stats->tooHighVer = 0;
+			stats->tooHighHor = 0;
+			stats->tooHighDif = 0;
 
-			if((stats->ndAv > nMax) && (globaldata->bAutomaticSensitivityMode == 1))
+			if((stats->tmpVerAverage > nMax) && (globaldata->featureClearContrast1 == 1))
 			{
-				while(stats->ndAv > nMax)
+				while(stats->tmpVerAverage > nMax)
 				{
 					stats->dSensitivity1R3 = stats->dSensitivity1R3 * .95;
-					stats->ndAv = (int) (stats->dAvg *  stats->dSensitivity1R3);
+					stats->tmpVerAverage = (int) (stats->averageIntLeftMusic *  stats->dSensitivity1R3);
 				}
-				stats->bAdjustedS1 = true;
-				if(globaldata->bConfigDialogUp)
+				stats->tooHighVer = 1;
+				if(globaldata->connected)
 				{
 					gpc.ResetSensitivities(
 						stats->dSensitivity1R3,
@@ -788,15 +788,15 @@ namespace gloplug
 				}
 			}
 
-			if((stats->nd2Av > nMax) && (globaldata->bAutomaticSensitivityMode == 1))
+			if((stats->tmpHorAverage > nMax) && (globaldata->featureClearContrast1 == 1))
 			{
-				while(stats->nd2Av > nMax)
+				while(stats->tmpHorAverage > nMax)
 				{
 					stats->dSensitivity2R3 = stats->dSensitivity2R3 * .95;
-					stats->nd2Av = (int) (stats->d2Avg *  stats->dSensitivity2R3);
+					stats->tmpHorAverage = (int) (stats->averageIntCenterMusic *  stats->dSensitivity2R3);
 				}
-				stats->bAdjustedS2 = true;
-				if(globaldata->bConfigDialogUp)
+				stats->tooHighHor = 1;
+				if(globaldata->connected)
 				{
 					gpc.ResetSensitivities(
 						stats->dSensitivity1R3,
@@ -805,15 +805,15 @@ namespace gloplug
 				}
 			}
 
-			if((stats->nd4Av > nMax) && (globaldata->bAutomaticSensitivityMode == 1))
+			if((stats->tmpDifAverage > nMax) && (globaldata->featureClearContrast1 == 1))
 			{
-				while(stats->nd4Av > nMax)
+				while(stats->tmpDifAverage > nMax)
 				{
 					stats->dSensitivity4R3 = stats->dSensitivity4R3 * .95;
-					stats->nd4Av = (int) (stats->d4Avg *  stats->dSensitivity4R3);
+					stats->tmpDifAverage = (int) (stats->averageIntRightMusic *  stats->dSensitivity4R3);
 				}
-				stats->bAdjustedS4 = true;
-				if(globaldata->bConfigDialogUp)
+				stats->tooHighDif = 1;
+				if(globaldata->connected)
 				{
 					gpc.ResetSensitivities(
 						stats->dSensitivity1R3,

@@ -489,15 +489,15 @@ public unsafe partial class Form1: Form
             stats->tmpVerSensitivity = ( *globaldata ).vertsens;
             stats->tmpHorSensitivity = ( *globaldata ).horsens;
             stats->tmpPulsatingSensitivity = ( *globaldata ).hbeatsens;
-            stats->tmpVerSensitivity1 = ( *globaldata ).vertsens;
-            stats->tmpHorSensitivity1 = ( *globaldata ).horsens;
-            stats->tmpPulsatingSensitivity1 = ( *globaldata ).hbeatsens;
+            stats->nSensitivity1 = ( *globaldata ).vertsens;
+            stats->nSensitivity2 = ( *globaldata ).horsens;
+            stats->nSensitivity4 = ( *globaldata ).hbeatsens;
             stats->tmpVerSensitivity2 = ( *globaldata ).vertsens;
             stats->tmpHorSensitivity2 = ( *globaldata ).horsens;
             stats->tmpPulsatingSensitivity2 = ( *globaldata ).hbeatsens;
-            stats->tmpVerSensitivity8 = ( *globaldata ).vertsens;
-            stats->tmpHorSensitivity8 = ( *globaldata ).horsens;
-            stats->tmpPulsatingSensitivity8 = ( *globaldata ).hbeatsens;
+            stats->dSensitivity1R3 = ( *globaldata ).vertsens;
+            stats->dSensitivity2R3 = ( *globaldata ).horsens;
+            stats->dSensitivity4R3 = ( *globaldata ).hbeatsens;
             stats->tmpVerSensitivity3 = ( *globaldata ).vertsens;
             stats->tmpHorSensitivity3 = ( *globaldata ).horsens;
             stats->tmpPulsatingSensitivity3 = ( *globaldata ).hbeatsens;
@@ -527,19 +527,19 @@ public unsafe partial class Form1: Form
         // and channel 1 is 1024 to 2047.
         for ( nLoopCounter_a = 0; nLoopCounter_a < 2; nLoopCounter_a++ ) {
             for (int i = 0; i < 1024; ++i) {
-                (*globaldata).stat_analyzer_buckets[nLoopCounter_a * 1024 + i] = ( *globaldata ).analyzer_buckets[nLoopCounter_a * 1024 + i];
-                if ((*globaldata).aAnalyzerLogBuckets == true) {
+                (*globaldata).dValues[nLoopCounter_a * 1024 + i] = ( *globaldata ).analyzer_buckets[nLoopCounter_a * 1024 + i];
+                if ((*globaldata).bHiFreqCompensation != 0) {
                     // The log reshaping applies only from analyzeriiistart up to bucket 800.
                     // Buckets outside that range are copied unchanged.
-                    if (i >= (*globaldata).analyzeriiistart && i <= 800) {
+                    if (i >= (*globaldata).nMinFreqToAnalyzeHi && i <= 800) {
                         // Values of 3 or less are left as they are. This also keeps the division
                         // in the log away from zero.
-                        if ((*globaldata).stat_analyzer_buckets[nLoopCounter_a * 1024 + i] > 3) {
+                        if ((*globaldata).dValues[nLoopCounter_a * 1024 + i] > 3) {
                             // The new value is v * ln(nAnalyzerLogBuckets / v). It turns negative
                             // once v exceeds nAnalyzerLogBuckets.
-                            n = Math.Log((*gd).nAnalyzerLogBuckets / (*globaldata).stat_analyzer_buckets[nLoopCounter_a * 1024 + i]);
-                            n = n * (*globaldata).stat_analyzer_buckets[nLoopCounter_a * 1024 + i];
-                            (*globaldata).stat_analyzer_buckets[nLoopCounter_a * 1024 + i] = n;
+                            n = Math.Log((*gd).nHiFreqCompensation / (*globaldata).dValues[nLoopCounter_a * 1024 + i]);
+                            n = n * (*globaldata).dValues[nLoopCounter_a * 1024 + i];
+                            (*globaldata).dValues[nLoopCounter_a * 1024 + i] = n;
                             }
                         }
                     }
@@ -609,8 +609,8 @@ public unsafe partial class Form1: Form
         nBarHeightStart = 0.0;
         nAnalyzerStart = 0;
         k = 0;
-        nAnalyzerEnd = (*globaldata).current_audio_analyzer_end;
-        nAnalyzerStart = (*globaldata).current_audio_analyzer_start;
+        nAnalyzerEnd = (*globaldata).nMaxFreqToAnalyze;
+        nAnalyzerStart = (*globaldata).nMinFreqToAnalyze;
         nLoopCounter_a = 0;
         // Make sure things are initialized properly
         if (nAnalyzerEnd < nAnalyzerStart) {
@@ -622,56 +622,56 @@ public unsafe partial class Form1: Form
         StatsInitializeForDrawing();
         myPenGlobal.Width = 1;
         k = ( int )(myPenGlobal.Width);
-        desiredcolor = Color.FromArgb((*globaldata).brightnessleft);
+        desiredcolor = Color.FromArgb((*globaldata).argbLowFreqColor);
         myPenGlobal.Color = desiredcolor;
         nXPos = 10;
         for ( i = nAnalyzerStart; i <= nAnalyzerEnd; i++ ) {
             // Each bar height is the mean of both channels at the same bucket. Example: 40 and 60
             // give 50, drawn from Height-100 up to Height-150.
-            nBarHeightStart = (*globaldata).stat_analyzer_buckets[nLoopCounter_a * 1024 + i];
-            nBarHeightStart = nBarHeightStart + (*globaldata).stat_analyzer_buckets[(nLoopCounter_a + 1) * 1024 + i];
+            nBarHeightStart = (*globaldata).dValues[nLoopCounter_a * 1024 + i];
+            nBarHeightStart = nBarHeightStart + (*globaldata).dValues[(nLoopCounter_a + 1) * 1024 + i];
             nBarHeightStart = nBarHeightStart / 2.0;
             nBarHeight = (int)nBarHeightStart;
             // customfullscreenon turns off only this range's lines. X still advances, so the later
             // ranges keep their positions.
-            if ((*globaldata).customfullscreenon == 0) {
+            if ((*globaldata).bDisableLow == 0) {
                 graphics.DrawLine(myPenGlobal, nXPos, (*stats).nCurrentScreenHeight-100, nXPos, (*stats).nCurrentScreenHeight - nBarHeight - 100);
                 }
             nXPos = nXPos + k;
             }
-        nAnalyzerStart = (*globaldata).analyzeriistart;
-        nAnalyzerEnd = (*globaldata).analyzeriiend;
+        nAnalyzerStart = (*globaldata).nMinFreqToAnalyzeMid;
+        nAnalyzerEnd = (*globaldata).nMaxFreqToAnalyzeMid;
         myPenGlobal.Width = 1;
         k = ( int )(myPenGlobal.Width);
-        desiredcolor = Color.FromArgb((*globaldata).brightnessright);
+        desiredcolor = Color.FromArgb((*globaldata).argbMidFreqColor);
         myPenGlobal.Color = desiredcolor;
         // Adds a one-pixel gap before the second range.
         nXPos = nXPos + k;
         for ( i = nAnalyzerStart; i <= nAnalyzerEnd; i++ ) {
-            nBarHeightStart = (*globaldata).stat_analyzer_buckets[nLoopCounter_a * 1024 + i];
-            nBarHeightStart = nBarHeightStart + (*globaldata).stat_analyzer_buckets[(nLoopCounter_a + 1) * 1024 + i];
+            nBarHeightStart = (*globaldata).dValues[nLoopCounter_a * 1024 + i];
+            nBarHeightStart = nBarHeightStart + (*globaldata).dValues[(nLoopCounter_a + 1) * 1024 + i];
             nBarHeightStart = nBarHeightStart / 2.0;
             nBarHeight = (int)nBarHeightStart;
-            if ((*globaldata).customfullscreenon2 == 0) {
+            if ((*globaldata).bDisableMid == 0) {
                 graphics.DrawLine(myPenGlobal, nXPos, (*stats).nCurrentScreenHeight - 100, nXPos, (*stats).nCurrentScreenHeight - nBarHeight - 100);
                 }
             nXPos = nXPos + k;
             }
-        nAnalyzerStart = (*globaldata).analyzeriiistart;
-        nAnalyzerEnd = (*globaldata).analyzeriiiend;
+        nAnalyzerStart = (*globaldata).nMinFreqToAnalyzeHi;
+        nAnalyzerEnd = (*globaldata).nMaxFreqToAnalyzeHi;
         // Adds a one-pixel gap before the third range. k still holds the width from the previous
         // range at this point.
         nXPos = nXPos + k;
         myPenGlobal.Width = 1;
         k = ( int )(myPenGlobal.Width);
-        desiredcolor = Color.FromArgb((*globaldata).brightnesscenter);
+        desiredcolor = Color.FromArgb((*globaldata).argbHiFreqColor);
         myPenGlobal.Color = desiredcolor;
         for ( i = nAnalyzerStart; i <= nAnalyzerEnd; i++ ) {
-            nBarHeightStart = (*globaldata).stat_analyzer_buckets[nLoopCounter_a * 1024 + i];
-            nBarHeightStart = nBarHeightStart + (*globaldata).stat_analyzer_buckets[(nLoopCounter_a + 1) * 1024 + i];
+            nBarHeightStart = (*globaldata).dValues[nLoopCounter_a * 1024 + i];
+            nBarHeightStart = nBarHeightStart + (*globaldata).dValues[(nLoopCounter_a + 1) * 1024 + i];
             nBarHeightStart = nBarHeightStart / 2.0;
             nBarHeight = (int)nBarHeightStart;
-            if ((*globaldata).customfullscreenon3 == 0) {
+            if ((*globaldata).bDisableHi == 0) {
                 graphics.DrawLine(myPenGlobal, nXPos, (*stats).nCurrentScreenHeight - 100, nXPos, (*stats).nCurrentScreenHeight - nBarHeight - 100);
                 }
             nXPos = nXPos + k;
@@ -703,17 +703,17 @@ public unsafe partial class Form1: Form
     /// </summary>
     void TurnOffAllDrawings()
         {
-        (*globaldata).dobar3 = 0;
-        (*globaldata).boxison = 0;
-        (*globaldata).boxison2 = 0;
-        (*globaldata).analyzerison = 0;
-        (*globaldata).dotson = 0;
-        (*globaldata).aAOn = 0;
-        (*globaldata).drawsomex = 0;
-        (*globaldata).doAnalyzers = 0;
-        (*globaldata).dobars = 0;
-        (*globaldata).aAPacManOn = 0;
-        (*globaldata).processorintensive = 0;
+        (*globaldata).bPatternCircles3 = false;
+        (*globaldata).bPatternCardinalVertical = false;
+        (*globaldata).bPatternCardinalHorizontal = false;
+        (*globaldata).bBasicAnalyzer = false;
+        (*globaldata).bPatternPacManBullseye = false;
+        (*globaldata).bFadeInOut = 0;
+        (*globaldata).bPatternCircles = false;
+        (*globaldata).bAnalyzer2 = 0;
+        (*globaldata).bDraw3Bars = false;
+        (*globaldata).bPatternPacMan = false;
+        (*globaldata).bTrinocularsSolid = false;
         }
     }
 }

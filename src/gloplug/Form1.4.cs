@@ -18,25 +18,25 @@ namespace gloplug
 			
 			nCheckedCountSlideShow = 0;
 			unsafe {
-				if (globaldata->bFadeInOut != 0)
+				if (globaldata->bSSFadeInOut)
 				    {nCheckedCountSlideShow = nCheckedCountSlideShow + 1;}
-				if (globaldata->bPatternPacMan != 0)
+				if (globaldata->bSSPacmanStandard)
 				    {nCheckedCountSlideShow = nCheckedCountSlideShow + 1;}
-				if (globaldata->bPatternPacManBullseye != 0)
+				if (globaldata->bSSPacmanBullseye)
 				    {nCheckedCountSlideShow = nCheckedCountSlideShow + 1;}
-				if (globaldata->bPatternCircles3 != 0)
+				if (globaldata->bSSTrinocularsStandard)
 				    {nCheckedCountSlideShow = nCheckedCountSlideShow + 1;}
-				if (globaldata->bTrinocularsSolid != 0)
+				if (globaldata->bSSTrinocularsSolid)
 				    {nCheckedCountSlideShow = nCheckedCountSlideShow + 1;}
-				if (globaldata->bPatternCircles != 0)
+				if (globaldata->bSSCircles)
 				    {nCheckedCountSlideShow = nCheckedCountSlideShow + 1;}
-				if (globaldata->bDraw3Bars != 0)
+				if (globaldata->bSS3Bars)
 				    {nCheckedCountSlideShow = nCheckedCountSlideShow + 1;}
-				if (globaldata->bPatternCardinalVertical != 0)
+				if (globaldata->bSSPopeVertical)
 				    {nCheckedCountSlideShow = nCheckedCountSlideShow + 1;}
-				if (globaldata->bPatternCardinalHorizontal != 0)
+				if (globaldata->bSSPopeHorizontal)
 				    {nCheckedCountSlideShow = nCheckedCountSlideShow + 1;}
-				if (globaldata->bAnalyzer2 != 0)
+				if (globaldata->bSSBetterAnalyzer)
 				    {nCheckedCountSlideShow = nCheckedCountSlideShow + 1;}
 			}
 			
@@ -55,7 +55,7 @@ namespace gloplug
 				// The duration is in seconds and the tick count is in milliseconds. For example,
 				// with a duration of 10, a change happens once the tick count passes the last
 				// change time plus 10000.
-				if (nSlideShowThisTime > nSlideShowLastTime + globaldata->nSlideShowDuration * 1000) {
+				if (nSlideShowThisTime > nSlideShowLastTime + globaldata->nSlideShowSeconds * 1000) {
 				    nSlideShowLastTime = nSlideShowThisTime;
 				    bSlideShowChange = true;
 				}
@@ -68,7 +68,7 @@ namespace gloplug
 			
 			unsafe {
 				// Each random colour keeps alpha at 255 and fixes one channel to suit its band.
-				if (globaldata->bSSRandomBGColors != 0)
+				if (globaldata->bSSVaryColors)
 				{
 				    nSS_ArgbLow = GetRandomInt(1, 16777215);
 				    // The OR forces alpha and red to 255, and the AND then clears green, so only
@@ -88,23 +88,23 @@ namespace gloplug
 				    nSS_ArgbHi = nSS_ArgbHi | (-16776961);
 				    nSS_ArgbHi = nSS_ArgbHi & (-16711681);
 				} else {
-				    nSS_ArgbLow = globaldata->ArgbLow;
-				    nSS_ArgbMid = globaldata->ArgbMid;
-				    nSS_ArgbHi = globaldata->ArgbHi;
+				    nSS_ArgbLow = globaldata->argbLowFreqColor;
+				    nSS_ArgbMid = globaldata->argbMidFreqColor;
+				    nSS_ArgbHi = globaldata->argbHiFreqColor;
 				}
 				
 				// New line counts, pen widths, tensions and bar counts are drawn at every change,
 				// even for patterns that end up not being picked.
-				nLocalSSCirclesLines = GetRandomInt(globaldata->nSSMinCirclesLines, globaldata->nSSMaxCirclesLines);
-				nLocalSSCirclesPenWidth = GetRandomInt(globaldata->nSSMinCirclesPenWidth, globaldata->nSSMaxCirclesPenWidth);
-				nLocalSS3BarsPenWidth = GetRandomInt(globaldata->nSSMin3BarsPenWidth, globaldata->nSSMax3BarsPenWidth);
-				nLocalSSPopeVerticalPenWidth = GetRandomInt(globaldata->nSSMinPopeVerticalPenWidth, globaldata->nSSMaxPopeVerticalPenWidth);
-				nLocalSSPopeVerticalTension = GetRandomInt(globaldata->nSSMinPopeVerticalTension, globaldata->nSSMaxPopeVerticalTension);
-				nLocalSSPopeHorizontalPenWidth = GetRandomInt(globaldata->nSSMinPopeHorizontalPenWidth, globaldata->nSSMaxPopeHorizontalPenWidth);
-				nLocalSSPopeHorizontalTension = GetRandomInt(globaldata->nSSMinPopeHorizontalTension, globaldata->nSSMaxPopeHorizontalTension);
-				nLocalSSBetterAnalyzerBars = GetRandomInt(globaldata->nSSMinAnalyzerBars, globaldata->nSSMaxAnalyzerBars);
+				nLocalSSCirclesLines = GetRandomInt(globaldata->nSSCirclesNumLinesLow, globaldata->nSSCirclesNumLinesHi);
+				nLocalSSCirclesPenWidth = GetRandomInt(globaldata->nSSCirclesPenWidthLow, globaldata->nSSCirclesPenWidthHi);
+				nLocalSS3BarsPenWidth = GetRandomInt(globaldata->nSS3BarsPenWidthLow, globaldata->nSS3BarsPenWidthHi);
+				nLocalSSPopeVerticalPenWidth = GetRandomInt(globaldata->nSSPopeVerticalPenWidthLow, globaldata->nSSPopeVerticalPenWidthHi);
+				nLocalSSPopeVerticalTension = GetRandomInt(globaldata->nSSPopeVerticalTensionLow, globaldata->nSSPopeVerticalTensionHi);
+				nLocalSSPopeHorizontalPenWidth = GetRandomInt(globaldata->nSSPopeHorizontalPenWidthLow, globaldata->nSSPopeHorizontalPenWidthHi);
+				nLocalSSPopeHorizontalTension = GetRandomInt(globaldata->nSSPopeHorizontalTensionLow, globaldata->nSSPopeHorizontalTensionHi);
+				nLocalSSBetterAnalyzerBars = GetRandomInt(globaldata->nSSBetterAnalyzerNumBarsLow, globaldata->nSSBetterAnalyzerNumBarsHi);
 				
-				nSlideShowTempCounter2 = globaldata->nSlideShowStepsToModify;
+				nSlideShowTempCounter2 = globaldata->nSlideShowPatternCount;
 			}
 			
 			// One change step can turn on at most as many distinct patterns as are checked.
@@ -114,7 +114,7 @@ namespace gloplug
 			
 			// Between 1 and the capped step count of patterns are turned on at this change.
 			nSlideShowTempCounter = GetRandomInt(1, nSlideShowTempCounter2);
-			StatusMsg("Changing Slide Show patterns at " + nSlideShowThisTime + " Count=" + nSlideShowTempCounter + " of " + globaldata->nSlideShowStepsToModify + ", checked=" + nCheckedCountSlideShow);
+			StatusMsg("Changing Slide Show patterns at " + nSlideShowThisTime + " Count=" + nSlideShowTempCounter + " of " + globaldata->nSlideShowPatternCount + ", checked=" + nCheckedCountSlideShow);
 			
 			// i is the running total of the weights. Each checked pattern owns the slot range
 			// Min..Max within 1..i, and unchecked patterns keep -1/-1 so no draw can land on them.
@@ -155,73 +155,73 @@ namespace gloplug
 			unsafe {
 				// Ranges are laid out in this order. For example, if 3Bars has weight 2 and
 				// Circles has weight 3, 3Bars gets 1..2, Circles gets 3..5, and i becomes 5.
-				if (globaldata->bDraw3Bars != 0)
+				if (globaldata->bSS3Bars)
 				{
 				    nDraw3BarsMin = i + 1;
-				    i = i + globaldata->nProbDraw3Bars;
+				    i = i + globaldata->nSS3BarsWeight;
 				    nDraw3BarsMax = i;
 				}
 				
-				if (globaldata->bPatternCircles != 0)
+				if (globaldata->bSSCircles)
 				{
 				    nPatternCirclesMin = i + 1;
-				    i = i + globaldata->nProbPatternCircles;
+				    i = i + globaldata->nSSCirclesWeight;
 				    nPatternCirclesMax = i;
 				}
 				
-				if (globaldata->bAnalyzer2 != 0)
+				if (globaldata->bSSBetterAnalyzer)
 				{
 				    nAnalyzer2Min = i + 1;
-				    i = i + globaldata->nProbAnalyzer2;
+				    i = i + globaldata->nSSBetterAnalyzerWeight;
 				    nAnalyzer2Max = i;
 				}
 				
-				if (globaldata->bPatternCardinalVertical != 0)
+				if (globaldata->bSSPopeVertical)
 				{
 				    nPatternCardinalVerticalMin = i + 1;
-				    i = i + globaldata->nProbPatternCardinalVertical;
+				    i = i + globaldata->nSSPopeVerticalWeight;
 				    nPatternCardinalVerticalMax = i;
 				}
 				
-				if (globaldata->bPatternCardinalHorizontal != 0)
+				if (globaldata->bSSPopeHorizontal)
 				{
 				    nPatternCardinalHorizontalMin = i + 1;
-				    i = i + globaldata->nProbPatternCardinalHorizontal;
+				    i = i + globaldata->nSSPopeHorizontalWeight;
 				    nPatternCardinalHorizontalMax = i;
 				}
 				
-				if (globaldata->bPatternPacMan != 0)
+				if (globaldata->bSSPacmanStandard)
 				{
 				    nPatternPacManMin = i + 1;
-				    i = i + globaldata->nProbPatternPacMan;
+				    i = i + globaldata->nSSPacmanStandardWeight;
 				    nPatternPacManMax = i;
 				}
 				
-				if (globaldata->bPatternPacManBullseye != 0)
+				if (globaldata->bSSPacmanBullseye)
 				{
 				    nPatternPacManBullseyeMin = i + 1;
-				    i = i + globaldata->nProbPatternPacManBullseye;
+				    i = i + globaldata->nSSPacmanBullseyeWeight;
 				    nPatternPacManBullseyeMax = i;
 				}
 				
-				if (globaldata->bTrinocularsSolid != 0)
+				if (globaldata->bSSTrinocularsSolid)
 				{
 				    nTrinocularsSolidMin = i + 1;
-				    i = i + globaldata->nProbTrinocularsSolid;
+				    i = i + globaldata->nSSTrinocularsSolidWeight;
 				    nTrinocularsSolidMax = i;
 				}
 				
-				if (globaldata->bPatternCircles3 != 0)
+				if (globaldata->bSSTrinocularsStandard)
 				{
 				    nPatternCircles3Min = i + 1;
-				    i = i + globaldata->nProbPatternCircles3;
+				    i = i + globaldata->nSSTrinocularsStandardWeight;
 				    nPatternCircles3Max = i;
 				}
 				
-				if (globaldata->bFadeInOut != 0)
+				if (globaldata->bSSFadeInOut)
 				{
 				    nFadeInOutMin = i + 1;
-				    i = i + globaldata->nProbFadeInOut;
+				    i = i + globaldata->nSSFadeInOutWeight;
 				    nFadeInOutMax = i;
 				}
 				
@@ -370,10 +370,10 @@ namespace gloplug
 			StatsInitializeForDrawing();
 			// Sample-and-hold refreshes the circle start points only once every nSampleAndHoldTime
 			// seconds. In between, the same gCircles positions are reused.
-			if (*(&globaldata->nSampleAndHoldEnable) != 0)
+			if (*(&globaldata->bCirclesChange))
 			{
 				*(&globaldata->nSampleAndHoldNow) = (int) Module1.GetTickCount();
-				if (*(&globaldata->nSampleAndHoldNow) > *(&globaldata->nSampleAndHoldThen) + *(&globaldata->nSampleAndHoldTime) * 1000)
+				if (*(&globaldata->nSampleAndHoldNow) > *(&globaldata->nSampleAndHoldThen) + *(&globaldata->nCirclesChangeSeconds) * 1000)
 				{
 					*(&globaldata->nSampleAndHoldThen) = *(&globaldata->nSampleAndHoldNow);
 					stats->gSampleAndHoldUpdate = 1;
@@ -386,7 +386,7 @@ namespace gloplug
 				stats->gSampleAndHoldUpdate = 0;
 			}
 			
-			if (*(&globaldata->nThresholdEnable) != 0)
+			if (*(&globaldata->bApplyThresholds) != 0)
 			{
 				StatsApplyThresholds();
 			}
@@ -395,25 +395,25 @@ namespace gloplug
 			// averages of the values it just changed.
 			StatsComputeAverages();
 			
-			if (*(&globaldata->nDoRatio) != 0)
+			if (*(&globaldata->bApplyRatios) != 0)
 			{
 				StatsApplyRatios();
 				StatsComputeAverages();
 			}
 			
-			if (*(&globaldata->nDoLog255) != 0)
+			if (*(&globaldata->bApplyLog) != 0)
 			{
 				StatsApplyLog();
 				StatsComputeAverages();
 			}
 			
-			if (*(&globaldata->nDoLogOnly) != 0)
+			if (*(&globaldata->bApplyLogToFreqValues) != 0)
 			{
 				StatsApplyLogToFreqValues();
 				StatsComputeAverages();
 			}
 			
-			if (*(&globaldata->nDoLogOnlyAverage) != 0)
+			if (*(&globaldata->bApplyLogToAvgFreqValues) != 0)
 			{
 				StatsApplyLogToAvgFreqValues();
 			}
@@ -446,9 +446,9 @@ namespace gloplug
 				    // average 60 give 75, and 75 is stored for the next frame.
 				    if (nPoint == 0)
 				    {
-				    	nTempRadius = stats->gAverageLow;
-				    	if (globaldata->nBlackTriangleRadiusOverride3B - globaldata->nBlackTriangleRadiusOverride > nTempRadius)
-				    		{nTempRadius = globaldata->nBlackTriangleRadiusOverride3B - globaldata->nBlackTriangleRadiusOverride;}
+				    	nTempRadius = stats->tmpVerAverage;
+				    	if (globaldata->nBlackTriangleRadiusOverride3B - globaldata->nCirclesFalloff > nTempRadius)
+				    		{nTempRadius = globaldata->nBlackTriangleRadiusOverride3B - globaldata->nCirclesFalloff;}
 				    	globaldata->nBlackTriangleRadiusOverride3B = nTempRadius;
 				    }
 				    dblCurrentX = (float) (nTempRadius + 0);
@@ -492,9 +492,9 @@ namespace gloplug
 				    dblTopRightY = (float) (nPointY - (double) dblTopRightY);
 				    if (nPoint == 0)
 				    {
-				    	nTempRadius = stats->gAverageMid;
-				    	if (globaldata->nBlackTriangleRadiusOverride3C - globaldata->nBlackTriangleRadiusOverride > nTempRadius)
-				    		{nTempRadius = globaldata->nBlackTriangleRadiusOverride3C - globaldata->nBlackTriangleRadiusOverride;}
+				    	nTempRadius = stats->tmpHorAverage;
+				    	if (globaldata->nBlackTriangleRadiusOverride3C - globaldata->nCirclesFalloff > nTempRadius)
+				    		{nTempRadius = globaldata->nBlackTriangleRadiusOverride3C - globaldata->nCirclesFalloff;}
 				    	globaldata->nBlackTriangleRadiusOverride3C = nTempRadius;
 				    }
 				    dblCurrentX = (float) (nTempRadius + 0);
@@ -530,9 +530,9 @@ namespace gloplug
 				    dblTopRightY = (float) (nPointY - (double) dblTopRightY);
 				    if (nPoint == 0)
 				    {
-				    	nTempRadius = stats->gAverageHi;
-				    	if (globaldata->nBlackTriangleRadiusOverride3D - globaldata->nBlackTriangleRadiusOverride > nTempRadius)
-				    		{nTempRadius = globaldata->nBlackTriangleRadiusOverride3D - globaldata->nBlackTriangleRadiusOverride;}
+				    	nTempRadius = stats->tmpDifAverage;
+				    	if (globaldata->nBlackTriangleRadiusOverride3D - globaldata->nCirclesFalloff > nTempRadius)
+				    		{nTempRadius = globaldata->nBlackTriangleRadiusOverride3D - globaldata->nCirclesFalloff;}
 				    	globaldata->nBlackTriangleRadiusOverride3D = nTempRadius;
 				    }
 				    dblCurrentX = (float) (nTempRadius + 0);
@@ -579,8 +579,8 @@ namespace gloplug
 			
 			// The bars only draw when the start/stop range is well formed and the stop is
 			// non-zero. The same guard appears in the cardinal patterns.
-			nNowMax = *(&globaldata->nBarsStart);
-			nNowMin = *(&globaldata->nBarsStop);
+			nNowMax = *(&globaldata->nMinFreqToAnalyze);
+			nNowMin = *(&globaldata->nMaxFreqToAnalyze);
 			if (nNowMin < nNowMax)
 			    {return;}
 			
@@ -589,30 +589,30 @@ namespace gloplug
 			
 			StatsInitializeForDrawing();
 			
-			if (*(&globaldata->nThresholdEnable) != 0)
+			if (*(&globaldata->bApplyThresholds) != 0)
 			    {StatsApplyThresholds();}
 			
 			StatsComputeAverages();
 			
-			if (*(&globaldata->nDoRatio) != 0)
+			if (*(&globaldata->bApplyRatios) != 0)
 			{
 				StatsApplyRatios();
 				StatsComputeAverages();
 			}
 			
-			if (*(&globaldata->nDoLog255) != 0)
+			if (*(&globaldata->bApplyLog) != 0)
 			{
 				StatsApplyLog();
 				StatsComputeAverages();
 			}
 			
-			if (*(&globaldata->nDoLogOnly) != 0)
+			if (*(&globaldata->bApplyLogToFreqValues) != 0)
 			{
 				StatsApplyLogToFreqValues();
 				StatsComputeAverages();
 			}
 			
-			if (*(&globaldata->nDoLogOnlyAverage) != 0)
+			if (*(&globaldata->bApplyLogToAvgFreqValues) != 0)
 			{
 				StatsApplyLogToAvgFreqValues();
 			}
@@ -625,9 +625,9 @@ namespace gloplug
 			// This is a decaying peak hold, as in DrawCircles. The bar length is the larger of the
 			// current average and the held value minus nBlackTriangleRadiusOverride2, and the
 			// result is stored for the next frame.
-			nLowFilterNowMax = stats->gAverageLow;
-			if (*(&globaldata->nBlackTriangleRadiusOverride3B1) - *(&globaldata->nBlackTriangleRadiusOverride2) > nLowFilterNowMax)
-				{nLowFilterNowMax = *(&globaldata->nBlackTriangleRadiusOverride3B1) - *(&globaldata->nBlackTriangleRadiusOverride2);}
+			nLowFilterNowMax = stats->tmpVerAverage;
+			if (*(&globaldata->nBlackTriangleRadiusOverride3B1) - *(&globaldata->n3BarsFalloff) > nLowFilterNowMax)
+				{nLowFilterNowMax = *(&globaldata->nBlackTriangleRadiusOverride3B1) - *(&globaldata->n3BarsFalloff);}
 			*(&globaldata->nBlackTriangleRadiusOverride3B1) = nLowFilterNowMax;
 			
 			if (globaldata->bDisableLow == 0)
@@ -639,9 +639,9 @@ namespace gloplug
 			
 			StdDevPenColor = Color.FromArgb(nArgbMid);
 			mySolidBrushGlobal.Color = StdDevPenColor;
-			nLowFilterNowMax = stats->gAverageMid;
-			if (*(&globaldata->nBlackTriangleRadiusOverride3B2) - *(&globaldata->nBlackTriangleRadiusOverride2) > nLowFilterNowMax)
-				{nLowFilterNowMax = *(&globaldata->nBlackTriangleRadiusOverride3B2) - *(&globaldata->nBlackTriangleRadiusOverride2);}
+			nLowFilterNowMax = stats->tmpHorAverage;
+			if (*(&globaldata->nBlackTriangleRadiusOverride3B2) - *(&globaldata->n3BarsFalloff) > nLowFilterNowMax)
+				{nLowFilterNowMax = *(&globaldata->nBlackTriangleRadiusOverride3B2) - *(&globaldata->n3BarsFalloff);}
 			*(&globaldata->nBlackTriangleRadiusOverride3B2) = nLowFilterNowMax;
 			
 			if (globaldata->bDisableMid == 0)
@@ -651,9 +651,9 @@ namespace gloplug
 			
 			myPenColor = Color.FromArgb(nArgbHi);
 			mySolidBrushGlobal.Color = myPenColor;
-			nLowFilterNowMax = stats->gAverageHi;
-			if (*(&globaldata->nBlackTriangleRadiusOverride3B3) - *(&globaldata->nBlackTriangleRadiusOverride2) > nLowFilterNowMax)
-				{nLowFilterNowMax = *(&globaldata->nBlackTriangleRadiusOverride3B3) - *(&globaldata->nBlackTriangleRadiusOverride2);}
+			nLowFilterNowMax = stats->tmpDifAverage;
+			if (*(&globaldata->nBlackTriangleRadiusOverride3B3) - *(&globaldata->n3BarsFalloff) > nLowFilterNowMax)
+				{nLowFilterNowMax = *(&globaldata->nBlackTriangleRadiusOverride3B3) - *(&globaldata->n3BarsFalloff);}
 			*(&globaldata->nBlackTriangleRadiusOverride3B3) = nLowFilterNowMax;
 			
 			if (globaldata->bDisableHi == 0)
@@ -693,8 +693,8 @@ namespace gloplug
 			fCenterY = nPointY;
 			fRightX = stats->gDrawAreaWidth;
 			
-			nStart = *(&globaldata->nBarsStart);
-			nStop = *(&globaldata->nBarsStop);
+			nStart = *(&globaldata->nMinFreqToAnalyze);
+			nStop = *(&globaldata->nMaxFreqToAnalyze);
 			if (nStop < nStart)
 			    {return;}
 			
@@ -703,30 +703,30 @@ namespace gloplug
 			
 			StatsInitializeForDrawing();
 			
-			if (*(&globaldata->nThresholdEnable) != 0)
+			if (*(&globaldata->bApplyThresholds) != 0)
 			    {StatsApplyThresholds();}
 			
 			StatsComputeAverages();
 			
-			if (*(&globaldata->nDoRatio) != 0)
+			if (*(&globaldata->bApplyRatios) != 0)
 			{
 				StatsApplyRatios();
 				StatsComputeAverages();
 			}
 			
-			if (*(&globaldata->nDoLog255) != 0)
+			if (*(&globaldata->bApplyLog) != 0)
 			{
 				StatsApplyLog();
 				StatsComputeAverages();
 			}
 			
-			if (*(&globaldata->nDoLogOnly) != 0)
+			if (*(&globaldata->bApplyLogToFreqValues) != 0)
 			{
 				StatsApplyLogToFreqValues();
 				StatsComputeAverages();
 			}
 			
-			if (*(&globaldata->nDoLogOnlyAverage) != 0)
+			if (*(&globaldata->bApplyLogToAvgFreqValues) != 0)
 			{
 				StatsApplyLogToAvgFreqValues();
 			}
@@ -738,11 +738,11 @@ namespace gloplug
 			myPenGlobal.Color = myPenColor;
 			myPenGlobal.Width = nPenWidth;
 			
-			nTempRadius = stats->gAverageMid;
+			nTempRadius = stats->tmpHorAverage;
 			// The arc height is a decaying peak hold of the mid average, stored back for the next
 			// frame.
-			if (globaldata->nPopeHorizontalOverride3 - globaldata->nPopeHorizontalOverride > nTempRadius)
-				{nTempRadius = globaldata->nPopeHorizontalOverride3 - globaldata->nPopeHorizontalOverride;}
+			if (globaldata->nPopeHorizontalOverride3 - globaldata->nCardinalFalloff > nTempRadius)
+				{nTempRadius = globaldata->nPopeHorizontalOverride3 - globaldata->nCardinalFalloff;}
 			globaldata->nPopeHorizontalOverride3 = nTempRadius;
 			fHeight = nTempRadius;
 			

@@ -30,7 +30,7 @@ namespace gloplug
 
 			// Curves rest on the vertical midpoint of the graph and rise above it by the falloff
 			// amount.
-			int HalfGraphHeight = stats->nGraphHeight/2;
+			int HalfGraphHeight = stats->gDrawAreaHeight/2;
 			///////////////////////////////////////////////////////
 
 			int pixelwidth;
@@ -49,46 +49,46 @@ namespace gloplug
 			int nScreenWidth;
 			int nScreenYOffset;
 
-			nScreenWidthRevised = globaldata->nScreenWidth;
-			nScreenHeightRevised = globaldata->nScreenHeight;
-			nScreenWidthOriginal = globaldata->nScreenWidth;
-			nScreenHeightOriginal = globaldata->nScreenHeight;
-			nScreenWidth = globaldata->nScreenWidth;
-			nScreenHeight = globaldata->nScreenHeight;
+			nScreenWidthRevised = stats->gDrawAreaWidth;
+			nScreenHeightRevised = stats->gDrawAreaHeight;
+			nScreenWidthOriginal = stats->gDrawAreaWidth;
+			nScreenHeightOriginal = stats->gDrawAreaHeight;
+			nScreenWidth = stats->gDrawAreaWidth;
+			nScreenHeight = stats->gDrawAreaHeight;
 			nScreenYOffset = 0;
 			nLoop = 0;
 
 			// Skip drawing until enough ticks have built up for this frame.
-			if( globaldata->timertotalticksaccumulated < globaldata->timercount ) return;
+			if( globaldata->nMaxFreqToAnalyze < globaldata->nMinFreqToAnalyze ) return;
 
 
 			// With zero ticks there is no collected data, so the stats passes and drawing are
 			// skipped.
-			if( globaldata->timertotalticksaccumulated != 0 )
+			if( globaldata->nMaxFreqToAnalyze != 0 )
 			{
 				// Order matters: each transform that changes per-frequency values is followed by a
 				// fresh averages pass so later steps see current averages. The log on averaged
 				// values is applied last and is not followed by a recompute, since it works on the
 				// averages themselves.
 				StatsInitializeForDrawing();
-				if( globaldata->bApplyThresholds == true ) StatsApplyThresholds();
+				if( globaldata->bApplyThresholds != 0 ) StatsApplyThresholds();
 				StatsComputeAverages();
-				if( globaldata->bApplyRatios == true )
+				if( globaldata->bApplyRatios != 0 )
 				{
 					StatsApplyRatios();
 					StatsComputeAverages();
 				}
-				if( globaldata->bApplyLog == true )
+				if( globaldata->bApplyLog != 0 )
 				{
 					StatsApplyLog();
 					StatsComputeAverages();
 				}
-				if( globaldata->bApplyLogToFreqValues == true )
+				if( globaldata->bApplyLogToFreqValues != 0 )
 				{
 					StatsApplyLogToFreqValues();
 					StatsComputeAverages();
 				}
-				if( globaldata->bApplyLogToAvgFreqValues == true )
+				if( globaldata->bApplyLogToAvgFreqValues != 0 )
 				{
 					StatsApplyLogToAvgFreqValues();
 				}
@@ -110,10 +110,10 @@ namespace gloplug
 				// The falloff height is the larger of the configured falloff and the tick range
 				// above the default Y offset. For example, with a falloff of 20, a tick value of
 				// 70 and an offset of 30, the height is 40.
-				nFalloff = globaldata->nCardinalFalloff;
-				if( globaldata->nRangePastPeakTick - globaldata->nDefaultYOffset > nFalloff )
+				nFalloff = stats->tmpVerAverage;
+				if( globaldata->nRangePastPeakTick - globaldata->nCardinalFalloff > nFalloff )
 				{
-					nFalloff = globaldata->nRangePastPeakTick - globaldata->nDefaultYOffset;
+					nFalloff = globaldata->nRangePastPeakTick - globaldata->nCardinalFalloff;
 				}
 				// The chosen height is written back, so the next frame compares against the value
 				// just drawn.
@@ -128,7 +128,7 @@ namespace gloplug
 				curvePointsCardinal[0] = point1Cardinal;
 				curvePointsCardinal[1] = point2Cardinal;
 				curvePointsCardinal[2] = point3Cardinal;
-				if( globaldata->bMuteLow == false )
+				if( globaldata->bDisableLow == 0 )
 				{
 					// Muting only skips the draw; the falloff state above has already been
 					// updated.
@@ -141,10 +141,10 @@ namespace gloplug
 				pixelwidth = (int)myPenGlobal.Width;
 				// The mid band takes its base falloff from nPacManFalloff, whereas the low and
 				// high bands use nCardinalFalloff.
-				nFalloff = globaldata->nPacManFalloff;
-				if( globaldata->nRangePastPeakTickMid - globaldata->nDefaultYOffset > nFalloff )
+				nFalloff = stats->tmpHorAverage;
+				if( globaldata->nRangePastPeakTickMid - globaldata->nCardinalFalloff > nFalloff )
 				{
-					nFalloff = globaldata->nRangePastPeakTickMid - globaldata->nDefaultYOffset;
+					nFalloff = globaldata->nRangePastPeakTickMid - globaldata->nCardinalFalloff;
 				}
 				globaldata->nRangePastPeakTickMid = nFalloff;
 				falloffamount = nFalloff;
@@ -157,7 +157,7 @@ namespace gloplug
 				curvePointsCardinal[0] = point1Cardinal;
 				curvePointsCardinal[1] = point2Cardinal;
 				curvePointsCardinal[2] = point3Cardinal;
-				if( globaldata->bMuteMid == false )
+				if( globaldata->bDisableMid == 0 )
 				{
 					graphics.DrawCurve( myPenGlobal, curvePointsCardinal, tension );
 				}
@@ -166,10 +166,10 @@ namespace gloplug
 				myPenGlobal.Color = colormyPenC3;
 				myPenGlobal.Width = width;
 				pixelwidth = (int)myPenGlobal.Width;
-				nFalloff = globaldata->nCardinalFalloff;
-				if( globaldata->nRangePastPeakTickHi - globaldata->nDefaultYOffset > nFalloff )
+				nFalloff = stats->tmpDifAverage;
+				if( globaldata->nRangePastPeakTickHi - globaldata->nCardinalFalloff > nFalloff )
 				{
-					nFalloff = globaldata->nRangePastPeakTickHi - globaldata->nDefaultYOffset;
+					nFalloff = globaldata->nRangePastPeakTickHi - globaldata->nCardinalFalloff;
 				}
 				globaldata->nRangePastPeakTickHi = nFalloff;
 				falloffamount = nFalloff;
@@ -182,7 +182,7 @@ namespace gloplug
 				curvePointsCardinal[0] = point1Cardinal;
 				curvePointsCardinal[1] = point2Cardinal;
 				curvePointsCardinal[2] = point3Cardinal;
-				if( globaldata->bMuteHi == false )
+				if( globaldata->bDisableHi == 0 )
 				{
 					graphics.DrawCurve( myPenGlobal, curvePointsCardinal, tension );
 				}
@@ -197,19 +197,19 @@ namespace gloplug
 		private unsafe void checkBoxMuteLow_CheckedChanged( object sender, System.EventArgs e )
 		{
 			Msg( "Mute Low set to "+checkBoxMuteLow.Checked );
-			globaldata->bMuteLow = checkBoxMuteLow.Checked;
+			globaldata->bDisableLow = (byte)(checkBoxMuteLow.Checked ? 1 : 0);
 		}
 
 		private unsafe void checkBoxMuteMid_CheckedChanged( object sender, System.EventArgs e )
 		{
 			Msg( "Mute Mid set to "+checkBoxMuteMid.Checked );
-			globaldata->bMuteMid = checkBoxMuteMid.Checked;
+			globaldata->bDisableMid = (byte)(checkBoxMuteMid.Checked ? 1 : 0);
 		}
 
 		private unsafe void checkBoxMuteHi_CheckedChanged( object sender, System.EventArgs e )
 		{
 			Msg( "Mute Hi set to "+checkBoxMuteHi.Checked );
-			globaldata->bMuteHi = checkBoxMuteHi.Checked;
+			globaldata->bDisableHi = (byte)(checkBoxMuteHi.Checked ? 1 : 0);
 		}
 
 		private void checkBoxPause_CheckedChanged(object sender, System.EventArgs e)
@@ -232,127 +232,6 @@ namespace gloplug
 			System.Threading.Thread.Sleep( 500 );
 		}
 
-		/// <summary>
-		/// Parses one "name=value" line and stores the value in the matching global setting.
-		/// Unknown names are ignored.
-		/// </summary>
-		private unsafe void loadFromFile_ParseAndSet( string sLine )
-		{
-			string sVariable = null;
-			string sValue = null;
-
-			Msg( "    parse sLine=" + sLine );
-
-			int nDummy = 112233;
-			bool bDummy = false;
-			double dDummy = 1.112233;
-			float fDummy = 1.112233F;
-
-			int nLength =0;
-			int nDelimiterPos = 0;
-
-
-			bDummy = false;
-			nLength = sLine.Length;
-			// Everything before the first "=" is the name, and everything after it is the value,
-			// which may itself contain "=". If there is no "=", IndexOf returns -1 and Remove
-			// throws.
-			nDelimiterPos = sLine.IndexOf("=");
-			sVariable = sLine.Remove( nDelimiterPos, nLength-nDelimiterPos );
-			sValue    = sLine.Remove( 0, nDelimiterPos+1 );
-
-Msg( "      after parse name="+sVariable+", Value="+sValue+"|"  );
-
-
-			// int.Parse, double.Parse and bool.Parse throw on malformed values, so a bad value
-			// stops parsing of this line. Double parsing follows the current culture.
-			if( sVariable.Equals( "nLowFreqStart" ) )					{ nDummy = int.Parse( sValue ); 				globaldata->nLowFreqStart = nDummy; }
-			if( sVariable.Equals( "nLowFreqEnd" ) )						{ nDummy = int.Parse( sValue );				globaldata->nLowFreqEnd = nDummy; }
-			if( sVariable.Equals( "nLowFreqSensitivity" ) )				{ nDummy = int.Parse( sValue );				globaldata->nLowFreqSensitivity = nDummy; }
-			if( sVariable.Equals( "dLowFreqSensitivity" ) )				{ dDummy = double.Parse( sValue );			globaldata->dLowFreqSensitivity = dDummy; }
-			if( sVariable.Equals( "nLowFreqThreshold" ) )				{ nDummy = int.Parse( sValue );				globaldata->nLowFreqThreshold = nDummy; }
-
-			if( sVariable.Equals( "nMidFreqStart" ) )					{ nDummy = int.Parse( sValue );				globaldata->nMidFreqStart = nDummy; }
-			if( sVariable.Equals( "nMidFreqEnd" ) )						{ nDummy = int.Parse( sValue );				globaldata->nMidFreqEnd = nDummy; }
-			if( sVariable.Equals( "nMidFreqSensitivity" ) )				{ nDummy = int.Parse( sValue );				globaldata->nMidFreqSensitivity = nDummy; }
-			if( sVariable.Equals( "dMidFreqSensitivity" ) )				{ dDummy = double.Parse( sValue );			globaldata->dMidFreqSensitivity = dDummy; }
-			if( sVariable.Equals( "nMidFreqThreshold" ) )				{ nDummy = int.Parse( sValue ); 				globaldata->nMidFreqThreshold = nDummy; }
-
-			if( sVariable.Equals( "nHiFreqStart" ) )					{ nDummy = int.Parse( sValue ); 				globaldata->nHiFreqStart = nDummy; }
-			if( sVariable.Equals( "nHiFreqEnd" ) )						{ nDummy = int.Parse( sValue );				globaldata->nHiFreqEnd = nDummy; }
-			if( sVariable.Equals( "nHiFreqSensitivity" ) )				{ nDummy = int.Parse( sValue );				globaldata->nHiFreqSensitivity = nDummy; }
-			if( sVariable.Equals( "dHiFreqSensitivity" ) )				{ dDummy = double.Parse( sValue );			globaldata->dHiFreqSensitivity = dDummy; }
-			if( sVariable.Equals( "nHiFreqThreshold" ) )				{ nDummy = int.Parse( sValue ); 				globaldata->nHiFreqThreshold = nDummy; }
-
-			if( sVariable.Equals( "nFalloff" ) )						{ nDummy = int.Parse( sValue );				globaldata->nFalloff = nDummy; }
-			if( sVariable.Equals( "nAdjTime" ) )						{ nDummy = int.Parse( sValue );				globaldata->nAdjTime = nDummy; }
-			if( sVariable.Equals( "nAdjPct" ) )							{ nDummy = int.Parse( sValue );				globaldata->nAdjPct = nDummy; }
-			if( sVariable.Equals( "dAdjPct" ) )							{ dDummy = double.Parse( sValue );			globaldata->dAdjPct = dDummy; }
-
-			if( sVariable.Equals( "nColor_Argb_LowFreqColor" ) )		{ nDummy = int.Parse( sValue );				globaldata->nColor_Argb_LowFreqColor = nDummy; }
-			if( sVariable.Equals( "nLowFreq_ColorInOrderForColorRef" ) ) { nDummy = int.Parse( sValue );				globaldata->nLowFreq_ColorInOrderForColorRef = nDummy; }
-			if( sVariable.Equals( "nColor_Argb_MidFreqColor" ) )		{ nDummy = int.Parse( sValue );				globaldata->nColor_Argb_MidFreqColor = nDummy; }
-			if( sVariable.Equals( "nMidFreq_ColorInOrderForColorRef" ) ) { nDummy = int.Parse( sValue );				globaldata->nMidFreq_ColorInOrderForColorRef = nDummy; }
-			if( sVariable.Equals( "nColor_Argb_HiFreqColor" ) )			{ nDummy = int.Parse( sValue );				globaldata->nColor_Argb_HiFreqColor = nDummy; }
-			if( sVariable.Equals( "nHiFreq_ColorInOrderForColorRef" ) )	{ nDummy = int.Parse( sValue );				globaldata->nHiFreq_ColorInOrderForColorRef = nDummy; }
-			if( sVariable.Equals( "nColor_Argb_BackgroundColor" ) )		{ nDummy = int.Parse( sValue );				globaldata->nColor_Argb_BackgroundColor = nDummy; }
-			if( sVariable.Equals( "nBackground_ColorInOrderForColorRef" ) ) { nDummy = int.Parse( sValue );			globaldata->nBackground_ColorInOrderForColorRef = nDummy; }
-
-			if( sVariable.Equals( "bTestPattern1" ) )                   { bDummy = bool.Parse( sValue );              globaldata->bTestPattern1 = bDummy; }
-			if( sVariable.Equals( "bPatternCircles" ) )                 { bDummy = bool.Parse( sValue );              globaldata->bPatternCircles = bDummy; }
-			if( sVariable.Equals( "bPatternRectangles"  ) )             { bDummy = bool.Parse( sValue );              globaldata->bPatternRectangles = bDummy; }
-			if( sVariable.Equals( "bShowRangeSums" ) )                  { bDummy = bool.Parse( sValue );              globaldata->bShowRangeSums = bDummy; }
-			if( sVariable.Equals( "bBasicAnalyzer" ) )					{ bDummy = bool.Parse( sValue );				globaldata->bBasicAnalyzer = bDummy; }
-			if( sVariable.Equals( "bDraw3Bars" ) )						{ bDummy = bool.Parse( sValue );				globaldata->bDraw3Bars = bDummy; }
-			if( sVariable.Equals( "bApplyRatios" ) )					{ bDummy = bool.Parse( sValue );				globaldata->bApplyRatios = bDummy; }
-			if( sVariable.Equals( "bApplyLog" ) )						{ bDummy = bool.Parse( sValue );				globaldata->bApplyLog = bDummy; }
-			if( sVariable.Equals( "bApplyThresholds" ) )				{ bDummy = bool.Parse( sValue );				globaldata->bApplyThresholds = bDummy; }
-			if( sVariable.Equals( "bApplyLogToFreqValues" ) )			{ bDummy = bool.Parse( sValue );				globaldata->bApplyLogToFreqValues = bDummy; }
-			if( sVariable.Equals( "bApplyLogToAvgFreqValues" ) )		{ bDummy = bool.Parse( sValue );				globaldata->bApplyLogToAvgFreqValues = bDummy; }
-
-			if( sVariable.Equals( "nTimerValue" ) )						{ nDummy = int.Parse( sValue );				globaldata->nTimerValue = nDummy; }
-
-			if( sVariable.Equals( "bIgnoreZeroValuesForAvg" ) )			{ bDummy = bool.Parse( sValue );	globaldata->bIgnoreZeroValuesForAvg = bDummy; }
-			if( sVariable.Equals( "bAdjustSensitivity" ) )				{ bDummy = bool.Parse( sValue );	globaldata->bAdjustSensitivity = bDummy; }
-			if( sVariable.Equals( "bAdjustThreshold" ) )				{ bDummy = bool.Parse( sValue );	globaldata->bAdjustThreshold = bDummy; }
-			if( sVariable.Equals( "nCirclesNumLines" ) )				{ nDummy = int.Parse( sValue );	globaldata->nCirclesNumLines = nDummy; }
-			if( sVariable.Equals( "nPenWidth" ) )						{ nDummy = int.Parse( sValue );	globaldata->nPenWidth = nDummy; }
-			if( sVariable.Equals( "nCirclesChangeSeconds" ) )			{ nDummy = int.Parse( sValue );	globaldata->nCirclesChangeSeconds = nDummy; }
-			if( sVariable.Equals( "bCirclesChange" ) )					{ bDummy = bool.Parse( sValue );	globaldata->bCirclesChange = bDummy; }
-
-
-			if( sVariable.Equals( "nCirclesFalloff" ) )					{ nDummy = int.Parse( sValue );	globaldata->nCirclesFalloff = nDummy; }
-			if( sVariable.Equals( "n3BarsFalloff" ) )					{ nDummy = int.Parse( sValue );	globaldata->n3BarsFalloff = nDummy; }
-			if( sVariable.Equals( "nCardinalPenWidth" ) )				{ nDummy = int.Parse( sValue );	globaldata->nCardinalPenWidth = nDummy; }
-			if( sVariable.Equals( "nCardinalFalloff" ) )				{ nDummy = int.Parse( sValue );	globaldata->nCardinalFalloff = nDummy; }
-			if( sVariable.Equals( "nCardinalTension" ) )				{ nDummy = int.Parse( sValue );	globaldata->nCardinalTension = nDummy; }
-			if( sVariable.Equals( "bPatternCardinal" ) )				{ bDummy = bool.Parse( sValue );	globaldata->bPatternCardinal = bDummy; }
-
-			if( sVariable.Equals( "bPatternCardinalVertical" ) )		{ bDummy = bool.Parse( sValue );	globaldata->bPatternCardinalVertical = bDummy; }
-			if( sVariable.Equals( "bPatternCardinalHorizontal" ) )		{ bDummy = bool.Parse( sValue );	globaldata->bPatternCardinalHorizontal = bDummy; }
-
-			if( sVariable.Equals( "bPatternCircles3" ) )				{ bDummy = bool.Parse( sValue );	globaldata->bPatternCircles3 = bDummy; }
-			if( sVariable.Equals( "nCircles3PenWidth" ) )				{ nDummy = int.Parse( sValue );	globaldata->nCircles3PenWidth = nDummy; }
-			if( sVariable.Equals( "nCircles3Falloff" ) )				{ nDummy = int.Parse( sValue );	globaldata->nCircles3Falloff = nDummy; }
-
-			if( sVariable.Equals( "bPatternPacMan" ) )				{ bDummy = bool.Parse( sValue );	globaldata->bPatternPacMan = bDummy; }
-			if( sVariable.Equals( "bPatternPacManBullseye" ) )		{ bDummy = bool.Parse( sValue );	globaldata->bPatternPacManBullseye = bDummy; }
-			if( sVariable.Equals( "nPacManFalloff" ) )				{ nDummy = int.Parse( sValue );	globaldata->nPacManFalloff = nDummy; }
-
-
-			if( sVariable.Equals( "bTrinocularsSolid" ) )				{ bDummy = bool.Parse( sValue );	globaldata->bTrinocularsSolid = bDummy; }
-			if( sVariable.Equals( "nTrinocularsSolidFalloff" ) )		{ nDummy = int.Parse( sValue );	globaldata->nTrinocularsSolidFalloff = nDummy; }
-
-			if( sVariable.Equals( "bFadeInOut" ) )						{ bDummy = bool.Parse( sValue );	globaldata->bFadeInOut = bDummy; }
-			if( sVariable.Equals( "nFadeInOutFalloff" ) )				{ nDummy = int.Parse( sValue );	globaldata->nFadeInOutFalloff = nDummy; }
-			if( sVariable.Equals( "bHiFreqCompensation" ) )				{ bDummy = bool.Parse( sValue );	globaldata->bHiFreqCompensation = bDummy; }
-			if( sVariable.Equals( "nHiFreqCompensation" ) )				{ nDummy = int.Parse( sValue );	globaldata->nHiFreqCompensation = nDummy; }
-
-			if( sVariable.Equals( "bAnalyzer2" ) )						{ bDummy = bool.Parse( sValue );	globaldata->bAnalyzer2 = bDummy; }
-			if( sVariable.Equals( "nAnalyzer2BarsPerLowRange" ) )		{ nDummy = int.Parse( sValue );	globaldata->nAnalyzer2BarsPerLowRange = nDummy; }
-			if( sVariable.Equals( "nBetterAnalyzerFalloff" ) )			{ nDummy = int.Parse( sValue );	globaldata->nBetterAnalyzerFalloff = nDummy; }
-		}
-
 		private int loadSettingsFromFile()
 		{
 			int nStatus = 0;
@@ -370,24 +249,24 @@ Msg( "      after parse name="+sVariable+", Value="+sValue+"|"  );
 			Module1.iry( globaldata );
 		   	globaldata->bRedrawNow = true; 
 				
-			if( globaldata->bCircsInitGlobalDataCompleted == true ) gpc.SetValuesFromGlobalData();
+			if( globaldata->connected == true ) gpc.SetValuesFromGlobalData();
 
-			if( globaldata->bCirc6InitGlobalDataCompleted == true ) circlesdlg.SetValuesFromGlobalData();
-			if( globaldata->b3BarsInitGlobalDataCompleted == true ) threebarsdlg.SetValuesFromGlobalData();
-			if( globaldata->bAlmostAPopeInitGlobalDataCompleted == true ) almostpopedlg.SetValuesFromGlobalData();
-			if( globaldata->bBetterAnalyzerInitGlobalDataCompleted == true ) betteranalyzerdlg.SetValuesFromGlobalData();
-			if( globaldata->bFadeInitGlobalDataCompleted == true ) fadedlg.SetValuesFromGlobalData();
-			if( globaldata->bPacManInitGlobalDataCompleted == true ) pacmandlg.SetValuesFromGlobalData();
+			if( globaldata->bCirclesdlg != 0 ) circlesdlg.SetValuesFromGlobalData();
+			if( globaldata->bThreebarsdlg != 0 ) threebarsdlg.SetValuesFromGlobalData();
+			if( globaldata->bAlmostapopedlg != 0 ) almostpopedlg.SetValuesFromGlobalData();
+			if( globaldata->bAnalyzerdlg != 0 ) betteranalyzerdlg.SetValuesFromGlobalData();
+			if( globaldata->bFadeInOutdlg != 0 ) fadedlg.SetValuesFromGlobalData();
+			if( globaldata->bPacmandlg != 0 ) pacmandlg.SetValuesFromGlobalData();
 
-			if( globaldata->bTrinocularsInitGlobalDataCompleted == true ) trinocularsdlg.SetValuesFromGlobalData();
-			if( globaldata->bSlideShowInitGlobalDataCompleted == true ) slideshowdlg.SetValuesFromGlobalData();
+			if( globaldata->bTrinodlg != 0 ) trinocularsdlg.SetValuesFromGlobalData();
+			if( globaldata->bSlideshowdlg != 0 ) slideshowdlg.SetValuesFromGlobalData();
 		}
 
 		private unsafe void loadFromRegistry_Click( object sender, System.EventArgs e )
 		{
 			StatusMsg( "Loading configuration params from registry." );
 			int nStatus;
-			nStatus = Module1.iru( globaldata );
+			nStatus = Module1.iru( ref *globaldata );
 		   	globaldata->bRedrawNow = true; 
 
 			// The pause keeps the status message visible before it is replaced by the DONE
@@ -395,17 +274,17 @@ Msg( "      after parse name="+sVariable+", Value="+sValue+"|"  );
 			System.Threading.Thread.Sleep( 500 );
 			StatusMsg( "Loading configuration params from registry...DONE!" );
 				
-			if( globaldata->bCircsInitGlobalDataCompleted == true ) gpc.SetValuesFromGlobalData();
+			if( globaldata->connected == true ) gpc.SetValuesFromGlobalData();
 
-			if( globaldata->bCirc6InitGlobalDataCompleted == true ) circlesdlg.SetValuesFromGlobalData();
-			if( globaldata->b3BarsInitGlobalDataCompleted == true ) threebarsdlg.SetValuesFromGlobalData();
-			if( globaldata->bAlmostAPopeInitGlobalDataCompleted == true ) almostpopedlg.SetValuesFromGlobalData();
-			if( globaldata->bBetterAnalyzerInitGlobalDataCompleted == true ) betteranalyzerdlg.SetValuesFromGlobalData();
-			if( globaldata->bFadeInitGlobalDataCompleted == true ) fadedlg.SetValuesFromGlobalData();
-			if( globaldata->bPacManInitGlobalDataCompleted == true ) pacmandlg.SetValuesFromGlobalData();
+			if( globaldata->bCirclesdlg != 0 ) circlesdlg.SetValuesFromGlobalData();
+			if( globaldata->bThreebarsdlg != 0 ) threebarsdlg.SetValuesFromGlobalData();
+			if( globaldata->bAlmostapopedlg != 0 ) almostpopedlg.SetValuesFromGlobalData();
+			if( globaldata->bAnalyzerdlg != 0 ) betteranalyzerdlg.SetValuesFromGlobalData();
+			if( globaldata->bFadeInOutdlg != 0 ) fadedlg.SetValuesFromGlobalData();
+			if( globaldata->bPacmandlg != 0 ) pacmandlg.SetValuesFromGlobalData();
 
-			if( globaldata->bTrinocularsInitGlobalDataCompleted == true ) trinocularsdlg.SetValuesFromGlobalData();
-			if( globaldata->bSlideShowInitGlobalDataCompleted == true ) slideshowdlg.SetValuesFromGlobalData();
+			if( globaldata->bTrinodlg != 0 ) trinocularsdlg.SetValuesFromGlobalData();
+			if( globaldata->bSlideshowdlg != 0 ) slideshowdlg.SetValuesFromGlobalData();
 		}
 
 
@@ -540,7 +419,7 @@ Msg( "      after parse name="+sVariable+", Value="+sValue+"|"  );
 			if( stats != null )  
 			{
 				ResetSettings();
-				stats->bGraphReinitializationRequired = true;
+				stats->gSampleAndHoldUpdate = 1;
 			}
 		}
 
@@ -562,20 +441,20 @@ Msg( "      after parse name="+sVariable+", Value="+sValue+"|"  );
 		private unsafe void MenuItemCircles_Click(object sender, System.EventArgs e)
 		{
 
-			if( globaldata->bDrawCircles == true )
+			if( globaldata->bPatternCircles == true )
 			{
-				globaldata->bDrawCircles = false;
+				globaldata->bPatternCircles = false;
 				StatusMsg( "Circles off" );
 			}
 			else
 			{
-				globaldata->bDrawCircles = true;
+				globaldata->bPatternCircles = true;
 				StatusMsg( "Circles on" );
 			}
-			if( globaldata->bCircsInitGlobalDataCompleted == true ) gpc.SetValuesFromGlobalData();
+			if( globaldata->connected == true ) gpc.SetValuesFromGlobalData();
 
 			globaldata->bRedrawNow = true;
-			MenuItemCircles.Checked = globaldata->bDrawCircles;
+			MenuItemCircles.Checked = globaldata->bPatternCircles;
 		}
 
 		private unsafe void MenuItemBars_Click(object sender, System.EventArgs e)
@@ -594,7 +473,7 @@ Msg( "      after parse name="+sVariable+", Value="+sValue+"|"  );
 
 			MenuItemBars.Checked = globaldata->bDraw3Bars;
 			globaldata->bRedrawNow = true;
-			if( globaldata->bCircsInitGlobalDataCompleted == true ) gpc.SetValuesFromGlobalData();
+			if( globaldata->connected == true ) gpc.SetValuesFromGlobalData();
 		}
 
 		/// <summary>
@@ -603,15 +482,15 @@ Msg( "      after parse name="+sVariable+", Value="+sValue+"|"  );
 		/// </summary>
 		private unsafe void visualizationToDisplayToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
-			SlideShowtoolStripMenuItem.Checked = globaldata->bDrawSlideShow;
+			SlideShowtoolStripMenuItem.Checked = globaldata->bSlideShow;
 
 			MenuItemBars.Checked = globaldata->bDraw3Bars;
-			MenuItemCircles.Checked = globaldata->bDrawCircles;
+			MenuItemCircles.Checked = globaldata->bPatternCircles;
 			MenuItemAnalyzer.Checked = globaldata->bBasicAnalyzer;
 
 			// gd and globaldata are both used in this file to read the same settings fields.
-			fadeInAndOutToolStripMenuItem.Checked = gd->bFadeInOut;
-			toolStripMenuItemAnalyzer2.Checked = globaldata->bAnalyzer2;
+			fadeInAndOutToolStripMenuItem.Checked = gd->bFadeInOut != 0;
+			toolStripMenuItemAnalyzer2.Checked = globaldata->bAnalyzer2 != 0;
 
 			CardinalVerticalMenuItem.Checked = globaldata->bPatternCardinalVertical;
 			CardinalHorizontalMenuItem.Checked = globaldata->bPatternCardinalHorizontal;
@@ -663,7 +542,7 @@ Msg( "      after parse name="+sVariable+", Value="+sValue+"|"  );
 
 			MenuItemAnalyzer.Checked = globaldata->bBasicAnalyzer;
 			globaldata->bRedrawNow = true;
-			if( globaldata->bCircsInitGlobalDataCompleted == true ) gpc.SetValuesFromGlobalData();
+			if( globaldata->connected == true ) gpc.SetValuesFromGlobalData();
 		}
 
 
@@ -680,21 +559,21 @@ Msg( "      after parse name="+sVariable+", Value="+sValue+"|"  );
 		{
 			gd->bPatternCardinalVertical = CardinalVerticalMenuItem.Checked;
 			gd->bRedrawNow = true;
-			if( gd->bCircsInitGlobalDataCompleted == true ) gpc.SetValuesFromGlobalData();
+			if( gd->connected == true ) gpc.SetValuesFromGlobalData();
 		}
 
 		private unsafe void CardinalHorizontalMenuItem_Click(object sender, System.EventArgs e)
 		{
 			gd->bPatternCardinalHorizontal = CardinalHorizontalMenuItem.Checked;
 			gd->bRedrawNow = true;
-			if( gd->bCircsInitGlobalDataCompleted == true ) gpc.SetValuesFromGlobalData();
+			if( gd->connected == true ) gpc.SetValuesFromGlobalData();
 		}
 
 		private unsafe void ToolStripMenuItemTrinocularsStandard_Click(object sender, System.EventArgs e)
 		{
 			gd->bPatternCircles3 = ToolStripMenuItemTrinocularsStandard.Checked;
 			gd->bRedrawNow = true;
-			if( gd->bCircsInitGlobalDataCompleted == true ) gpc.SetValuesFromGlobalData();
+			if( gd->connected == true ) gpc.SetValuesFromGlobalData();
 		}
 
 		private void standardToolStripMenuItem_Click(object sender, System.EventArgs e)

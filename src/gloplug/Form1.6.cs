@@ -13,21 +13,21 @@ public partial class Form1 : System.Windows.Forms.Form
 { 
     private unsafe void pacManStandardToolStripMenuItem_Click(object sender, EventArgs e)
     {
-        globaldata->bDrawPacManStandard = (sbyte)(pacManStandardToolStripMenuItem.Checked ? 1 : 0);
+        globaldata->bPatternPacMan = pacManStandardToolStripMenuItem.Checked;
     }
     private unsafe void pacManBullseyeToolStripMenuItem_Click(object sender, EventArgs e)
     {
-        globaldata->bDrawPacManBullseye = (sbyte)(pacManBullseyeToolStripMenuItem.Checked ? 1 : 0);
+        globaldata->bPatternPacManBullseye = pacManBullseyeToolStripMenuItem.Checked;
     }
     private unsafe void solidToolStripMenuItem_Click(object sender, EventArgs e)
     {
         // Turning the solid trinoculars on or off makes trinoculars initialise again on its next
         // use. If the settings form exists, it is refreshed so its controls match.
-        gd->bDisplayTrinoculars = (sbyte)(solidToolStripMenuItem.Checked ? 1 : 0);
+        gd->bTrinocularsSolid = solidToolStripMenuItem.Checked;
         // need to make trinoculars recheck its settings!!!
         gd->bTrinocularsNeedToInit = (sbyte)1;
 
-        if (gd->nSettingsFormIsMade != 0)
+        if (gd->connected)
         {
             gpc.SetValuesFromGlobalData();
         }
@@ -49,8 +49,8 @@ public partial class Form1 : System.Windows.Forms.Form
         StatusMsg("Form1_Resize.  ResetSettings() initiated.");
         if (stats != null)
         {
-            stats->fmwidth = this.Width;
-            stats->fmheight = this.Height;
+            stats->nCurrentScreenWidth = this.Width;
+            stats->nCurrentScreenHeight = this.Height;
             ResetSettings();
 
             // The media player side is flagged for a reset so it picks up the new size.
@@ -60,7 +60,7 @@ public partial class Form1 : System.Windows.Forms.Form
     }
     private unsafe void toolStripMenuItemAnalyzer2_Click(object sender, EventArgs e)
     {
-        globaldata->bDisplayAnalyzerdlg = (sbyte)(toolStripMenuItemAnalyzer2.Checked ? 1 : 0);
+        globaldata->bAnalyzer2 = (sbyte)(toolStripMenuItemAnalyzer2.Checked ? 1 : 0);
         // need to make trinoculars recheck its settings!!!
         gd->bTrinocularsNeedToInit = (sbyte)1;
     }
@@ -87,7 +87,7 @@ public partial class Form1 : System.Windows.Forms.Form
         // two lines would leave nothing drawn.
         TurnOffAllDrawings();
 
-        globaldata->bDisplayCircles = 1;
+        globaldata->bPatternCircles = true;
     } /* circlesToolStripMenuItem_Click */
 
     private unsafe void barsToolStripMenuItem_Click(object sender, EventArgs e)
@@ -108,7 +108,7 @@ public partial class Form1 : System.Windows.Forms.Form
         threebarsdlg.SetValuesFromGlobalData();
         TurnOffAllDrawings();
 
-        globaldata->bDrawTheBars = 1;
+        globaldata->bDraw3Bars = true;
 
     } /* barsToolStripMenuItem_Click */
 
@@ -127,8 +127,8 @@ public partial class Form1 : System.Windows.Forms.Form
         almostpopedlg.SetValuesFromGlobalData();
         TurnOffAllDrawings();
         // This visual uses two flags, so both are switched on together.
-        globaldata->bCardinalVertical = 1;
-        globaldata->bCardinalHorizontal = 1;
+        globaldata->bPatternCardinalVertical = true;
+        globaldata->bPatternCardinalHorizontal = true;
     } /* almostAPopeToolStripMenuItem1_Click */
 
     private unsafe void betterAnalyzerToolStripMenuItem_Click(object sender, EventArgs e)
@@ -146,7 +146,7 @@ public partial class Form1 : System.Windows.Forms.Form
         betteranalyzerdlg.SetValuesFromGlobalData();
 
         TurnOffAllDrawings();
-        globaldata->bDisplayAnalyzerdlg = 1;
+        globaldata->bAnalyzer2 = 1;
     } /* betterAnalyzerToolStripMenuItem_Click */
 
     private unsafe void fadeInAndOutToolStripMenuItem1_Click(object sender, EventArgs e)
@@ -182,7 +182,7 @@ public partial class Form1 : System.Windows.Forms.Form
         pacmandlg.SetValuesFromGlobalData();
 
         TurnOffAllDrawings();
-        globaldata->bDrawPacManBullseye = 1;
+        globaldata->bPatternPacManBullseye = true;
     } /* pacManToolStripMenuItem1_Click */
 
     private unsafe void trinocularsToolStripMenuItem1_Click(object sender, EventArgs e)
@@ -199,12 +199,12 @@ public partial class Form1 : System.Windows.Forms.Form
         trinocularsdlg.Show(this);
         trinocularsdlg.SetValuesFromGlobalData();
         TurnOffAllDrawings();
-        globaldata->bDisplayTrinoculars = 1;
+        globaldata->bTrinocularsSolid = true;
     } /* trinocularsToolStripMenuItem1_Click */
 
     private unsafe void SlideShowtoolStripMenuItem_Click(object sender, EventArgs e)
     {
-        globaldata->bDisplaySlideShow = (sbyte)(SlideShowtoolStripMenuItem.Checked ? 1 : 0);
+        globaldata->bSlideShow = SlideShowtoolStripMenuItem.Checked;
     }
 
     private unsafe void slideShowToolStripMenuItem1_Click(object sender, EventArgs e)
@@ -218,14 +218,14 @@ public partial class Form1 : System.Windows.Forms.Form
         // still hides them, because DrawEverything draws only it while its flag is set.
         slideshowdlg = new SlideShowDialog();
         globaldata->bSlideshowdlg = 1;
-        globaldata->bDisplaySlideShow = 1;
+        globaldata->bSlideShow = true;
 
         slideshowdlg.globaldata = globaldata;
         slideshowdlg.gd = globaldata;
         slideshowdlg.Show(this);
         slideshowdlg.SetValuesFromGlobalData();
 
-        globaldata->bDisplaySlideShow = 1;
+        globaldata->bSlideShow = true;
 
     } /* slideShowToolStripMenuItem1_Click */
 
@@ -614,7 +614,7 @@ public partial class Form1 : System.Windows.Forms.Form
 
         // The slide show excludes everything else. While it is on, no other visual is drawn,
         // whatever its flag says.
-        if (globaldata->bDisplaySlideShow != 0)
+        if (globaldata->bSlideShow)
         {
             DrawSlideShow(graphics);
             return;
@@ -622,55 +622,55 @@ public partial class Form1 : System.Windows.Forms.Form
 
         if (globaldata->bFadeInOut != 0)
         {
-            DrawFadeInOut(graphics, globaldata->avgCount, globaldata->avgLevelSum, globaldata->avglevelAvg);
+            DrawFadeInOut(graphics, globaldata->argbLowFreqColor, globaldata->argbMidFreqColor, globaldata->argbHiFreqColor);
         }
 
-        if (globaldata->bDrawPacManStandard != 0)
+        if (globaldata->bPatternPacMan)
         {
-            DrawPacMan(graphics, globaldata->avgCount, globaldata->avgLevelSum, globaldata->avglevelAvg);
+            DrawPacMan(graphics, globaldata->argbLowFreqColor, globaldata->argbMidFreqColor, globaldata->argbHiFreqColor);
         }
 
-        if (globaldata->bDrawPacManBullseye != 0)
+        if (globaldata->bPatternPacManBullseye)
         {
-            DrawPacManBullseye(graphics, globaldata->avgCount, globaldata->avgLevelSum, globaldata->avglevelAvg);
+            DrawPacManBullseye(graphics, globaldata->argbLowFreqColor, globaldata->argbMidFreqColor, globaldata->argbHiFreqColor);
         }
 
-        if (globaldata->bDisplayCircles3 != 0)
+        if (globaldata->bPatternCircles3)
         {
-            DrawCircles3(graphics, globaldata->avgCount, globaldata->avgLevelSum, globaldata->avglevelAvg);
+            DrawCircles3(graphics, globaldata->argbLowFreqColor, globaldata->argbMidFreqColor, globaldata->argbHiFreqColor);
         }
 
-        if (globaldata->bDisplayTrinoculars != 0)
+        if (globaldata->bTrinocularsSolid)
         {
-            DrawTrinocularsSolid(graphics, globaldata->avgCount, globaldata->avgLevelSum, globaldata->avglevelAvg);
+            DrawTrinocularsSolid(graphics, globaldata->argbLowFreqColor, globaldata->argbMidFreqColor, globaldata->argbHiFreqColor);
         }
 
-        if (globaldata->bDisplayCircles != 0)
+        if (globaldata->bPatternCircles)
         {
-            DrawCircles(graphics, globaldata->circlesmultiplyer, globaldata->circlestartplace, globaldata->avgCount, globaldata->avgLevelSum, globaldata->avglevelAvg);
+            DrawCircles(graphics, globaldata->nCirclesNumLines, globaldata->nPenWidth, globaldata->argbLowFreqColor, globaldata->argbMidFreqColor, globaldata->argbHiFreqColor);
         }
 
-        if (globaldata->bDrawTheBars != 0)
+        if (globaldata->bDraw3Bars)
         {
-            Draw3Bars(graphics, 30, globaldata->avgCount, globaldata->avgLevelSum, globaldata->avglevelAvg);
+            Draw3Bars(graphics, 30, globaldata->argbLowFreqColor, globaldata->argbMidFreqColor, globaldata->argbHiFreqColor);
         }
 
-        if (globaldata->bCardinalVertical != 0)
+        if (globaldata->bPatternCardinalVertical)
         {
-            DrawCardinalVertical(graphics, globaldata->almostcardinalthickness, globaldata->almostcardinallength, globaldata->avgCount, globaldata->avgLevelSum, globaldata->avglevelAvg);
+            DrawCardinalVertical(graphics, globaldata->nCardinalPenWidth, globaldata->nCardinalTension, globaldata->argbLowFreqColor, globaldata->argbMidFreqColor, globaldata->argbHiFreqColor);
         }
-        if (globaldata->bCardinalHorizontal != 0)
+        if (globaldata->bPatternCardinalHorizontal)
         {
-            DrawCardinalHorizontal(graphics, globaldata->almostcardinalthickness, globaldata->almostcardinallength, globaldata->avgCount, globaldata->avgLevelSum, globaldata->avglevelAvg);
+            DrawCardinalHorizontal(graphics, globaldata->nCardinalPenWidth, globaldata->nCardinalTension, globaldata->argbLowFreqColor, globaldata->argbMidFreqColor, globaldata->argbHiFreqColor);
         }
 
-        if (globaldata->bDisplayanalyzer != 0)
+        if (globaldata->bBasicAnalyzer)
         {
             DrawBasicAnalyzer(graphics);
         }
-        if (globaldata->bDisplayAnalyzerdlg != 0)
+        if (globaldata->bAnalyzer2 != 0)
         {
-            DrawAnalyzer2(graphics, globaldata->ExtraData, globaldata->avgCount, globaldata->avgLevelSum, globaldata->avglevelAvg);
+            DrawAnalyzer2(graphics, globaldata->nAnalyzer2BarsPerLowRange, globaldata->argbLowFreqColor, globaldata->argbMidFreqColor, globaldata->argbHiFreqColor);
         }
 
     } /* DrawEverything */
@@ -740,7 +740,7 @@ public partial class Form1 : System.Windows.Forms.Form
         {
             try
             {
-                izv();
+                ReleaseResources();
             }
             finally
             {

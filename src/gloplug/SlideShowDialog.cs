@@ -112,7 +112,7 @@ namespace gloplug
                 {
                     // Clears the flag that marks the dialog as showing. It keeps its old value if
                     // Dispose never runs with disposing true.
-                    globaldata->settings.bSlideShowDialogShowing = 0;
+                    globaldata->bSlideshowdlg = 0;
                     if (components != null)
                     {
                         components.Dispose();
@@ -1243,62 +1243,62 @@ namespace gloplug
 
             // *global
             // set values in following order
-            numericUpDownSeconds.Value = globaldata->settings.U.s.NumSecsPerPattern;
-            numericUpDownPatternCount.Value = globaldata->settings.U.s.NumPats;
+            numericUpDownSeconds.Value = globaldata->nSlideShowSeconds;
+            numericUpDownPatternCount.Value = globaldata->nSlideShowPatternCount;
 
-            checkBoxCircles.Checked = (globaldata->settings.U.s.bDrawCircles != 0);
-            numericUpDownCirclesWeight.Value = globaldata->settings.U.s.wtCircles;
+            checkBoxCircles.Checked = (globaldata->bSSCircles);
+            numericUpDownCirclesWeight.Value = globaldata->nSSCirclesWeight;
             // Low is loaded before Hi. With the guard up no Low/Hi check runs, so a pair that is
             // briefly inverted raises no message. For example, Low 30 can be loaded while Hi still
             // shows its starting 20.
-            CirclesNumLinesLow.Value = globaldata->settings.U.s.CirclesNumLinesLow;
-            CirclesNumLinesHi.Value = globaldata->settings.U.s.CirclesNumLinesHi;
-            CirclesPenWidthLow.Value = globaldata->settings.U.s.CirclesPenWidthLow;
-            CirclesPenWidthHi.Value = globaldata->settings.U.s.CirclesPenWidthHi;
+            CirclesNumLinesLow.Value = globaldata->nSSCirclesNumLinesLow;
+            CirclesNumLinesHi.Value = globaldata->nSSCirclesNumLinesHi;
+            CirclesPenWidthLow.Value = globaldata->nSSCirclesPenWidthLow;
+            CirclesPenWidthHi.Value = globaldata->nSSCirclesPenWidthHi;
 
-            checkBoxBetterAnalyzer.Checked = (globaldata->settings.U.s.bDrawBetterAnalyzer != 0);
-            numericUpDownBetterAnalyzerWeight.Value = globaldata->settings.U.s.wtBetterAnalyzer;
+            checkBoxBetterAnalyzer.Checked = (globaldata->bSSBetterAnalyzer);
+            numericUpDownBetterAnalyzerWeight.Value = globaldata->nSSBetterAnalyzerWeight;
             // The bars controls only accept 1..14, so a stored 15 throws here.
-            BetterAnalyzerBarsLow.Value = globaldata->settings.U.s.BetterAnalyzerBarsLow;
-            BetterAnalyzerBarsHi.Value = globaldata->settings.U.s.BetterAnalyzerBarsHi;
+            BetterAnalyzerBarsLow.Value = globaldata->nSSBetterAnalyzerNumBarsLow;
+            BetterAnalyzerBarsHi.Value = globaldata->nSSBetterAnalyzerNumBarsHi;
 
-            checkBox3Bars.Checked = (globaldata->settings.U.s.bDraw3Bars != 0);
-            numericUpDown3BarsWeight.Value = globaldata->settings.U.s.wt3Bars;
-            BarsPenWidthLow.Value = globaldata->settings.U.s.BarsPenWidthLow;
-            BarsPenWidthHi.Value = globaldata->settings.U.s.BarsPenWidthHi;
+            checkBox3Bars.Checked = (globaldata->bSS3Bars);
+            numericUpDown3BarsWeight.Value = globaldata->nSS3BarsWeight;
+            BarsPenWidthLow.Value = globaldata->nSS3BarsPenWidthLow;
+            BarsPenWidthHi.Value = globaldata->nSS3BarsPenWidthHi;
 
-            checkBoxPopeVertical.Checked = (globaldata->settings.U.s.bDrawPopeVertical != 0);
-            numericUpDownPopeVerticalWeight.Value = globaldata->settings.U.s.wtPopeVertical;
+            checkBoxPopeVertical.Checked = (globaldata->bSSPopeVertical);
+            numericUpDownPopeVerticalWeight.Value = globaldata->nSSPopeVerticalWeight;
             // These two controls keep the WinForms default Maximum of 100. A stored pen width of
             // 120 throws here, though the horizontal pair below accepts up to 150.
-            PopeVerticalPenWidthLow.Value = globaldata->settings.U.s.PopeVerticalPenWidthLow;
-            PopeVerticalPenWidthHi.Value = globaldata->settings.U.s.PopeVerticalPenWidthHi;
-            PopeVerticalTensionLow.Value = globaldata->settings.U.s.PopeVerticalTensionLow;
-            PopeVerticalTensionHi.Value = globaldata->settings.U.s.PopeVerticalTensionHi;
+            PopeVerticalPenWidthLow.Value = globaldata->nSSPopeVerticalPenWidthLow;
+            PopeVerticalPenWidthHi.Value = globaldata->nSSPopeVerticalPenWidthHi;
+            PopeVerticalTensionLow.Value = globaldata->nSSPopeVerticalTensionLow;
+            PopeVerticalTensionHi.Value = globaldata->nSSPopeVerticalTensionHi;
 
-            checkBoxPopeHorizontal.Checked = (globaldata->settings.U.s.bDrawPopeHorizontal != 0);
-            numericUpDownPopeHorizontalWeight.Value = globaldata->settings.U.s.wtPopeHorizontal;
-            PopeHorizontalPenWidthLow.Value = globaldata->settings.U.s.PopeHorizontalPenWidthLow;
-            PopeHorizontalPenWidthHi.Value = globaldata->settings.U.s.PopeHorizontalPenWidthHi;
-            PopeHorizontalTensionLow.Value = globaldata->settings.U.s.PopeHorizontalTensionLow;
-            PopeHorizontalTensionHi.Value = globaldata->settings.U.s.PopeHorizontalTensionHi;
+            checkBoxPopeHorizontal.Checked = (globaldata->bSSPopeHorizontal);
+            numericUpDownPopeHorizontalWeight.Value = globaldata->nSSPopeHorizontalWeight;
+            PopeHorizontalPenWidthLow.Value = globaldata->nSSPopeHorizontalPenWidthLow;
+            PopeHorizontalPenWidthHi.Value = globaldata->nSSPopeHorizontalPenWidthHi;
+            PopeHorizontalTensionLow.Value = globaldata->nSSPopeHorizontalTensionLow;
+            PopeHorizontalTensionHi.Value = globaldata->nSSPopeHorizontalTensionHi;
 
-            checkBoxTrinocularsStandard.Checked = (globaldata->settings.U.s.bDrawTrinocularsStandard != 0);
-            numericUpDownTriHollowWeight.Value = globaldata->settings.U.s.wtTrinocularsStandard;
+            checkBoxTrinocularsStandard.Checked = (globaldata->bSSTrinocularsStandard);
+            numericUpDownTriHollowWeight.Value = globaldata->nSSTrinocularsStandardWeight;
 
-            checkBoxTrinocularsSolid.Checked = (globaldata->settings.U.s.bDrawTrinocularsSolid != 0);
-            numericUpDownTriSolidWeight.Value = globaldata->settings.U.s.wtTrinocularsSolid;
+            checkBoxTrinocularsSolid.Checked = (globaldata->bSSTrinocularsSolid);
+            numericUpDownTriSolidWeight.Value = globaldata->nSSTrinocularsSolidWeight;
 
-            checkBoxPacManStandard.Checked = (globaldata->settings.U.s.bDrawPacManStandard != 0);
-            numericUpDownPacManStandardWeight.Value = globaldata->settings.U.s.wtPacManStandard;
+            checkBoxPacManStandard.Checked = (globaldata->bSSPacmanStandard);
+            numericUpDownPacManStandardWeight.Value = globaldata->nSSPacmanStandardWeight;
 
-            checkBoxPacManBullseye.Checked = (globaldata->settings.U.s.bDrawPacManBullseye != 0);
-            numericUpDownPacManBullseyeWeight.Value = globaldata->settings.U.s.wtPacManBullseye;
+            checkBoxPacManBullseye.Checked = (globaldata->bSSPacmanBullseye);
+            numericUpDownPacManBullseyeWeight.Value = globaldata->nSSPacmanBullseyeWeight;
 
-            checkBoxFade.Checked = (globaldata->settings.U.s.bDrawFade != 0);
-            numericUpDownFadeInOutWeight.Value = globaldata->settings.U.s.wtFade;
+            checkBoxFade.Checked = (globaldata->bSSFadeInOut);
+            numericUpDownFadeInOutWeight.Value = globaldata->nSSFadeInOutWeight;
 
-            checkBoxVaryColors.Checked = (globaldata->settings.U.s.bVaryTheColors != 0);
+            checkBoxVaryColors.Checked = (globaldata->bSSVaryColors);
 
             // Cleared only after every control holds its stored value, so edits from here on are
             // written back.
@@ -1316,55 +1316,55 @@ namespace gloplug
 
             // *global
             // set values in following order
-            globaldata->settings.U.s.NumSecsPerPattern = (Int32)numericUpDownSeconds.Value;
-            globaldata->settings.U.s.NumPats = (Int32)numericUpDownPatternCount.Value;
+            globaldata->nSlideShowSeconds = (Int32)numericUpDownSeconds.Value;
+            globaldata->nSlideShowPatternCount = (Int32)numericUpDownPatternCount.Value;
 
             // Booleans are stored as byte 1 or 0. On loading, any nonzero byte counts as checked.
-            globaldata->settings.U.s.bDrawCircles = (Byte)(checkBoxCircles.Checked ? 1 : 0);
-            globaldata->settings.U.s.wtCircles = (Int32)numericUpDownCirclesWeight.Value;
-            globaldata->settings.U.s.CirclesNumLinesLow = (Int32)CirclesNumLinesLow.Value;
-            globaldata->settings.U.s.CirclesNumLinesHi = (Int32)CirclesNumLinesHi.Value;
-            globaldata->settings.U.s.CirclesPenWidthLow = (Int32)CirclesPenWidthLow.Value;
-            globaldata->settings.U.s.CirclesPenWidthHi = (Int32)CirclesPenWidthHi.Value;
+            globaldata->bSSCircles = checkBoxCircles.Checked;
+            globaldata->nSSCirclesWeight = (Int32)numericUpDownCirclesWeight.Value;
+            globaldata->nSSCirclesNumLinesLow = (Int32)CirclesNumLinesLow.Value;
+            globaldata->nSSCirclesNumLinesHi = (Int32)CirclesNumLinesHi.Value;
+            globaldata->nSSCirclesPenWidthLow = (Int32)CirclesPenWidthLow.Value;
+            globaldata->nSSCirclesPenWidthHi = (Int32)CirclesPenWidthHi.Value;
 
-            globaldata->settings.U.s.bDrawBetterAnalyzer = (Byte)(checkBoxBetterAnalyzer.Checked ? 1 : 0);
-            globaldata->settings.U.s.wtBetterAnalyzer = (Int32)numericUpDownBetterAnalyzerWeight.Value;
-            globaldata->settings.U.s.BetterAnalyzerBarsLow = (Int32)BetterAnalyzerBarsLow.Value;
-            globaldata->settings.U.s.BetterAnalyzerBarsHi = (Int32)BetterAnalyzerBarsHi.Value;
+            globaldata->bSSBetterAnalyzer = checkBoxBetterAnalyzer.Checked;
+            globaldata->nSSBetterAnalyzerWeight = (Int32)numericUpDownBetterAnalyzerWeight.Value;
+            globaldata->nSSBetterAnalyzerNumBarsLow = (Int32)BetterAnalyzerBarsLow.Value;
+            globaldata->nSSBetterAnalyzerNumBarsHi = (Int32)BetterAnalyzerBarsHi.Value;
 
-            globaldata->settings.U.s.bDraw3Bars = (Byte)(checkBox3Bars.Checked ? 1 : 0);
-            globaldata->settings.U.s.wt3Bars = (Int32)numericUpDown3BarsWeight.Value;
-            globaldata->settings.U.s.BarsPenWidthLow = (Int32)BarsPenWidthLow.Value;
-            globaldata->settings.U.s.BarsPenWidthHi = (Int32)BarsPenWidthHi.Value;
+            globaldata->bSS3Bars = checkBox3Bars.Checked;
+            globaldata->nSS3BarsWeight = (Int32)numericUpDown3BarsWeight.Value;
+            globaldata->nSS3BarsPenWidthLow = (Int32)BarsPenWidthLow.Value;
+            globaldata->nSS3BarsPenWidthHi = (Int32)BarsPenWidthHi.Value;
 
-            globaldata->settings.U.s.bDrawPopeVertical = (Byte)(checkBoxPopeVertical.Checked ? 1 : 0);
-            globaldata->settings.U.s.wtPopeVertical = (Int32)numericUpDownPopeVerticalWeight.Value;
-            globaldata->settings.U.s.PopeVerticalPenWidthLow = (Int32)PopeVerticalPenWidthLow.Value;
-            globaldata->settings.U.s.PopeVerticalPenWidthHi = (Int32)PopeVerticalPenWidthHi.Value;
-            globaldata->settings.U.s.PopeVerticalTensionLow = (Int32)PopeVerticalTensionLow.Value;
-            globaldata->settings.U.s.PopeVerticalTensionHi = (Int32)PopeVerticalTensionHi.Value;
+            globaldata->bSSPopeVertical = checkBoxPopeVertical.Checked;
+            globaldata->nSSPopeVerticalWeight = (Int32)numericUpDownPopeVerticalWeight.Value;
+            globaldata->nSSPopeVerticalPenWidthLow = (Int32)PopeVerticalPenWidthLow.Value;
+            globaldata->nSSPopeVerticalPenWidthHi = (Int32)PopeVerticalPenWidthHi.Value;
+            globaldata->nSSPopeVerticalTensionLow = (Int32)PopeVerticalTensionLow.Value;
+            globaldata->nSSPopeVerticalTensionHi = (Int32)PopeVerticalTensionHi.Value;
 
-            globaldata->settings.U.s.bDrawPopeHorizontal = (Byte)(checkBoxPopeHorizontal.Checked ? 1 : 0);
-            globaldata->settings.U.s.wtPopeHorizontal = (Int32)numericUpDownPopeHorizontalWeight.Value;
-            globaldata->settings.U.s.PopeHorizontalPenWidthLow = (Int32)PopeHorizontalPenWidthLow.Value;
-            globaldata->settings.U.s.PopeHorizontalPenWidthHi = (Int32)PopeHorizontalPenWidthHi.Value;
-            globaldata->settings.U.s.PopeHorizontalTensionLow = (Int32)PopeHorizontalTensionLow.Value;
-            globaldata->settings.U.s.PopeHorizontalTensionHi = (Int32)PopeHorizontalTensionHi.Value;
+            globaldata->bSSPopeHorizontal = checkBoxPopeHorizontal.Checked;
+            globaldata->nSSPopeHorizontalWeight = (Int32)numericUpDownPopeHorizontalWeight.Value;
+            globaldata->nSSPopeHorizontalPenWidthLow = (Int32)PopeHorizontalPenWidthLow.Value;
+            globaldata->nSSPopeHorizontalPenWidthHi = (Int32)PopeHorizontalPenWidthHi.Value;
+            globaldata->nSSPopeHorizontalTensionLow = (Int32)PopeHorizontalTensionLow.Value;
+            globaldata->nSSPopeHorizontalTensionHi = (Int32)PopeHorizontalTensionHi.Value;
 
-            globaldata->settings.U.s.bDrawTrinocularsStandard = (Byte)(checkBoxTrinocularsStandard.Checked ? 1 : 0);
+            globaldata->bSSTrinocularsStandard = checkBoxTrinocularsStandard.Checked;
             // The Trinoculars Standard weight comes from the control named TriHollow.
-            globaldata->settings.U.s.wtTrinocularsStandard = (Int32)numericUpDownTriHollowWeight.Value;
-            globaldata->settings.U.s.bDrawTrinocularsSolid = (Byte)(checkBoxTrinocularsSolid.Checked ? 1 : 0);
-            globaldata->settings.U.s.wtTrinocularsSolid = (Int32)numericUpDownTriSolidWeight.Value;
-            globaldata->settings.U.s.bDrawPacManStandard = (Byte)(checkBoxPacManStandard.Checked ? 1 : 0);
-            globaldata->settings.U.s.wtPacManStandard = (Int32)numericUpDownPacManStandardWeight.Value;
-            globaldata->settings.U.s.bDrawPacManBullseye = (Byte)(checkBoxPacManBullseye.Checked ? 1 : 0);
-            globaldata->settings.U.s.wtPacManBullseye = (Int32)numericUpDownPacManBullseyeWeight.Value;
-            globaldata->settings.U.s.bDrawFade = (Byte)(checkBoxFade.Checked ? 1 : 0);
-            globaldata->settings.U.s.wtFade = (Int32)numericUpDownFadeInOutWeight.Value;
-            globaldata->settings.U.s.bVaryTheColors = (Byte)(checkBoxVaryColors.Checked ? 1 : 0);
+            globaldata->nSSTrinocularsStandardWeight = (Int32)numericUpDownTriHollowWeight.Value;
+            globaldata->bSSTrinocularsSolid = checkBoxTrinocularsSolid.Checked;
+            globaldata->nSSTrinocularsSolidWeight = (Int32)numericUpDownTriSolidWeight.Value;
+            globaldata->bSSPacmanStandard = checkBoxPacManStandard.Checked;
+            globaldata->nSSPacmanStandardWeight = (Int32)numericUpDownPacManStandardWeight.Value;
+            globaldata->bSSPacmanBullseye = checkBoxPacManBullseye.Checked;
+            globaldata->nSSPacmanBullseyeWeight = (Int32)numericUpDownPacManBullseyeWeight.Value;
+            globaldata->bSSFadeInOut = checkBoxFade.Checked;
+            globaldata->nSSFadeInOutWeight = (Int32)numericUpDownFadeInOutWeight.Value;
+            globaldata->bSSVaryColors = checkBoxVaryColors.Checked;
             // Set on every write, even when no value differs from what was already stored.
-            globaldata->settings.gd_write_settings = 1;
+            globaldata->gd_write_settings = 1;
         }
 
         private void SlideShowDialog_Load(object sender, System.EventArgs e)

@@ -16,7 +16,7 @@ namespace gloplug
 
 		unsafe private void InitGlobalData()
 		{
-			globaldata->isDialogTrinocularsOpen = 0;
+			globaldata->bTrinodlg = 0;
 
 			if ((this.components != null)) this.components.Dispose();
 		}
@@ -31,7 +31,7 @@ namespace gloplug
 			// Blocks the write-back from the ValueChanged this load raises.
 			bDoNotResetSettings = true;
 
-			decimal temp0 = globaldata->trinoculars_falloff;
+			decimal temp0 = globaldata->nTrinocularsSolidFalloff;
 			// No Maximum is set, so the control keeps its default of 100; stored falloffs outside
 			// 1 to 100 throw here.
 			numericUpDownFalloff.Value = temp0;
@@ -45,7 +45,7 @@ namespace gloplug
 				return;
 
 			decimal temp0 = numericUpDownFalloff.Value;
-			globaldata->trinoculars_falloff = (int)temp0;
+			globaldata->nTrinocularsSolidFalloff = (int)temp0;
 		}
 
 		private void numericUpDownTrinoculars_ValueChanged(object sender, EventArgs e)

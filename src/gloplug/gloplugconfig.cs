@@ -42,7 +42,7 @@ namespace gloplug
         /// </summary>
         unsafe void izo()
         {
-            this.globaldata->bPortableDeviceControlThreadRunning = 0;
+            this.globaldata->connected = false;
             if (this.components != null)
             {
                 this.components.Dispose();
@@ -1033,7 +1033,7 @@ namespace gloplug
             {
                 return;
             }
-            this.globaldata->bDoResetSettings = 1;
+            this.globaldata->bWindowResetNeeded = true;
         }
 
         /// <summary>
@@ -1091,12 +1091,12 @@ namespace gloplug
             this.globaldata->nDb15Sensitivity = this.trackBarLowFreqSensitivity.Value;
             // Dividing by 100.0 forces floating-point division. Dividing by 100 would truncate 150
             // to 1.
-            this.globaldata->db15Sensitivity = this.globaldata->nDb15Sensitivity/100.0;
-            szValue = "" + this.globaldata->db15Sensitivity;
+            this.globaldata->vertsens = this.globaldata->nDb15Sensitivity/100.0;
+            szValue = "" + this.globaldata->vertsens;
             this.labelLowFreqSensitivityValue.Text = szValue;
-            Msg("trackBarLowFreqSensitivity    Value=" + this.globaldata->db15Sensitivity);
+            Msg("trackBarLowFreqSensitivity    Value=" + this.globaldata->vertsens);
             // Only the three sensitivity handlers set nDraw, in addition to asking for a reset.
-            this.globaldata->nDraw = 1;
+            this.globaldata->songChanged = 1;
             ResetSettings();
         }
 
@@ -1133,11 +1133,11 @@ namespace gloplug
         {
             string szValue = null;
             this.globaldata->nDb15SensitivityMid = this.trackBarMidFreqSensitivity.Value;
-            this.globaldata->db15SensitivityMid = this.globaldata->nDb15SensitivityMid/100.0;
-            szValue = "" + this.globaldata->db15SensitivityMid;
+            this.globaldata->horsens = this.globaldata->nDb15SensitivityMid/100.0;
+            szValue = "" + this.globaldata->horsens;
             this.labelMidFreqSensitivityValue.Text = szValue;
-            Msg("trackBarMidFreqSensitivity    Value=" + this.globaldata->db15SensitivityMid);
-            this.globaldata->nDraw = 1;
+            Msg("trackBarMidFreqSensitivity    Value=" + this.globaldata->horsens);
+            this.globaldata->songChanged = 1;
             ResetSettings();
         }
 
@@ -1174,11 +1174,11 @@ namespace gloplug
         {
             string szValue = null;
             this.globaldata->nDb15SensitivityHi = this.trackBarHiFreqSensitivity.Value;
-            this.globaldata->db15SensitivityHi = this.globaldata->nDb15SensitivityHi/100.0;
-            szValue = "" + this.globaldata->db15SensitivityHi;
+            this.globaldata->hbeatsens = this.globaldata->nDb15SensitivityHi/100.0;
+            szValue = "" + this.globaldata->hbeatsens;
             this.labelHiFreqSensitivityValue.Text = szValue;
-            Msg("trackBarHiFreqSensitivity    Value=" + this.globaldata->db15SensitivityHi);
-            this.globaldata->nDraw = 1;
+            Msg("trackBarHiFreqSensitivity    Value=" + this.globaldata->hbeatsens);
+            this.globaldata->songChanged = 1;
             ResetSettings();
         }
 
@@ -1192,22 +1192,22 @@ namespace gloplug
             Msg("Low Freq Start = " + this.globaldata->nMinFreqToAnalyze);
             Msg("Low Freq End   = " + this.globaldata->nMaxFreqToAnalyze);
             Msg("Low Freq Sensitivity   = " + this.globaldata->nDb15Sensitivity);
-            Msg("Low Freq Sensitivity   = " + this.globaldata->db15Sensitivity);
+            Msg("Low Freq Sensitivity   = " + this.globaldata->vertsens);
 
             Msg("Mid Freq Start = " + this.globaldata->nMinFreqToAnalyzeMid);
             Msg("Mid Freq End   = " + this.globaldata->nMaxFreqToAnalyzeMid);
             Msg("Mid Freq Sensitivity   = " + this.globaldata->nDb15SensitivityMid);
-            Msg("Mid Freq Sensitivity   = " + this.globaldata->db15SensitivityMid);
+            Msg("Mid Freq Sensitivity   = " + this.globaldata->horsens);
 
             Msg("Hi Freq Start = " + this.globaldata->nMinFreqToAnalyzeHi);
             Msg("Hi Freq End   = " + this.globaldata->nMaxFreqToAnalyzeHi);
             Msg("Hi Freq Sensitivity   = " + this.globaldata->nDb15SensitivityHi);
-            Msg("Hi Freq Sensitivity   = " + this.globaldata->db15SensitivityHi);
+            Msg("Hi Freq Sensitivity   = " + this.globaldata->hbeatsens);
 
             Msg("nFalloff = " + this.globaldata->nFalloff);
             Msg("nAdjPct = " + this.globaldata->nAdjPct);
             Msg("dAdjPct = " + this.globaldata->dAdjPct);
-            Msg("bAdjustSensitivity = " + (this.globaldata->bAdjustSensitivity != 0));
+            Msg("bAdjustSensitivity = " + (this.globaldata->featureClearContrast1 != 0));
             Msg("bAdjustThreshold = " + (this.globaldata->bAdjustThreshold != 0));
 
             Msg("Timer Value = " + this.globaldata->nTimerValue);
@@ -1250,6 +1250,46 @@ namespace gloplug
             nFinal |= bb;
             nFinal |= gg;
             return nFinal;
+        }
+
+        /// <summary>
+        /// Lets the user pick a colour for one of the four colour buttons: the colour goes where
+        /// the drawing reads it, its ColorRef value beside it, and onto the button; then a reset
+        /// is asked for. Cancel changes nothing.
+        /// </summary>
+        private unsafe void SetColor(Button button, int* nArgb, int* nColorRef)
+        {
+            System.Drawing.Color clr = System.Drawing.Color.FromArgb(*nArgb);
+            int nRef = GetColorAsInt32(&clr);
+            if(nRef == -1)
+            {
+                return;
+            }
+            *nArgb = clr.ToArgb();
+            *nColorRef = nRef;
+            button.BackColor = clr;
+            Msg("Color set to " + clr + ", ColorRef = " + nRef);
+            ResetSettings();
+        }
+
+        private unsafe void buttonSetBackgroundColor_Click(object sender, System.EventArgs e)
+        {
+            SetColor(this.buttonSetBackgroundColor, &this.globaldata->argbScreenColor, &this.globaldata->nBackground_ColorInOrderForColorRef);
+        }
+
+        private unsafe void buttonSetLowFrequencyColor_Click(object sender, System.EventArgs e)
+        {
+            SetColor(this.buttonSetLowFrequencyColor, &this.globaldata->argbLowFreqColor, &this.globaldata->nLowFreq_ColorInOrderForColorRef);
+        }
+
+        private unsafe void buttonSetMidFrequencyColor_Click(object sender, System.EventArgs e)
+        {
+            SetColor(this.buttonSetMidFrequencyColor, &this.globaldata->argbMidFreqColor, &this.globaldata->nMidFreq_ColorInOrderForColorRef);
+        }
+
+        private unsafe void buttonSetHiFrequencyColor_Click(object sender, System.EventArgs e)
+        {
+            SetColor(this.buttonSetHiFrequencyColor, &this.globaldata->argbHiFreqColor, &this.globaldata->nHiFreq_ColorInOrderForColorRef);
         }
 
         /// <summary>
@@ -1296,27 +1336,27 @@ namespace gloplug
             this.trackBarLowFreqSensitivity.Value = this.globaldata->nDb15Sensitivity;
             // The label shows the scaled double while the slider takes the stored integer. Both
             // come from the shared block and are not recomputed here.
-            this.labelLowFreqSensitivityValue.Text = "" + this.globaldata->db15Sensitivity;
-            this.trackBarLowFreqThreshold.Value = this.globaldata->nMinFreqToAnalyzeThreshold;
-            this.labelLowFreqThresholdValue.Text    = "" + this.globaldata->nMinFreqToAnalyzeThreshold;
+            this.labelLowFreqSensitivityValue.Text = "" + this.globaldata->vertsens;
+            this.trackBarLowFreqThreshold.Value = this.globaldata->nLowFreqThreshold;
+            this.labelLowFreqThresholdValue.Text    = "" + this.globaldata->nLowFreqThreshold;
 
             this.trackBarMidFreqStart.Value = this.globaldata->nMinFreqToAnalyzeMid;
             this.labelMidFreqStartValue.Text = "" + this.globaldata->nMinFreqToAnalyzeMid;
             this.trackBarMidFreqEnd.Value = this.globaldata->nMaxFreqToAnalyzeMid;
             this.labelMidFreqEndValue.Text = "" + this.globaldata->nMaxFreqToAnalyzeMid;
             this.trackBarMidFreqSensitivity.Value = this.globaldata->nDb15SensitivityMid;
-            this.labelMidFreqSensitivityValue.Text = "" + this.globaldata->db15SensitivityMid;
-            this.trackBarMidFreqThreshold.Value = this.globaldata->nMinFreqToAnalyzeThresholdMid;
-            this.labelMidFreqThresholdValue.Text    = "" + this.globaldata->nMinFreqToAnalyzeThresholdMid;
+            this.labelMidFreqSensitivityValue.Text = "" + this.globaldata->horsens;
+            this.trackBarMidFreqThreshold.Value = this.globaldata->nMidFreqThreshold;
+            this.labelMidFreqThresholdValue.Text    = "" + this.globaldata->nMidFreqThreshold;
 
             this.trackBarHiFreqStart.Value = this.globaldata->nMinFreqToAnalyzeHi;
             this.labelHiFreqStartValue.Text = "" + this.globaldata->nMinFreqToAnalyzeHi;
             this.trackBarHiFreqEnd.Value = this.globaldata->nMaxFreqToAnalyzeHi;
             this.labelHiFreqEndValue.Text = "" + this.globaldata->nMaxFreqToAnalyzeHi;
             this.trackBarHiFreqSensitivity.Value = this.globaldata->nDb15SensitivityHi;
-            this.labelHiFreqSensitivityValue.Text = "" + this.globaldata->db15SensitivityHi;
-            this.trackBarHiFreqThreshold.Value = this.globaldata->nMinFreqToAnalyzeThresholdHi;
-            this.labelHiFreqThresholdValue.Text    = "" + this.globaldata->nMinFreqToAnalyzeThresholdHi;
+            this.labelHiFreqSensitivityValue.Text = "" + this.globaldata->hbeatsens;
+            this.trackBarHiFreqThreshold.Value = this.globaldata->nHiFreqThreshold;
+            this.labelHiFreqThresholdValue.Text    = "" + this.globaldata->nHiFreqThreshold;
 
             this.trackBarFalloff.Value = this.globaldata->nFalloff;
             this.labelFalloffValue.Text = "" + this.globaldata->nFalloff;
@@ -1331,17 +1371,17 @@ namespace gloplug
 
             System.Drawing.Color clrBackground;
             // Color.FromArgb(int) reads the stored value as 0xAARRGGBB.
-            clrBackground = System.Drawing.Color.FromArgb(this.globaldata->clrBackground);
+            clrBackground = System.Drawing.Color.FromArgb(this.globaldata->argbScreenColor);
             this.buttonSetBackgroundColor.BackColor = clrBackground;
 
             System.Drawing.Color clrLowFrequency;
-            clrLowFrequency = System.Drawing.Color.FromArgb(this.globaldata->clrLowFrequency);
+            clrLowFrequency = System.Drawing.Color.FromArgb(this.globaldata->argbLowFreqColor);
             this.buttonSetLowFrequencyColor.BackColor = clrLowFrequency;
             System.Drawing.Color clrMidFrequency;
-            clrMidFrequency = System.Drawing.Color.FromArgb(this.globaldata->clrMidFrequency);
+            clrMidFrequency = System.Drawing.Color.FromArgb(this.globaldata->argbMidFreqColor);
             this.buttonSetMidFrequencyColor.BackColor = clrMidFrequency;
             System.Drawing.Color clrHiFrequency;
-            clrHiFrequency = System.Drawing.Color.FromArgb(this.globaldata->clrHiFrequency);
+            clrHiFrequency = System.Drawing.Color.FromArgb(this.globaldata->argbHiFreqColor);
             this.buttonSetHiFrequencyColor.BackColor = clrHiFrequency;
 
             this.checkBoxApplyRatios.Checked = this.globaldata->bApplyRatios != 0;
@@ -1351,7 +1391,7 @@ namespace gloplug
             this.checkBoxApplyLogToFreqValues.Checked = this.globaldata->bApplyLogToFreqValues != 0;
             this.checkBoxApplyLogToAvgFreqValues.Checked = this.globaldata->bApplyLogToAvgFreqValues != 0;
             this.checkBoxIgnoreZeroValuesForAvg.Checked = this.globaldata->bIgnoreZeroValuesForAvg != 0;
-            this.checkBoxAdjustSensitivity.Checked = this.globaldata->bAdjustSensitivity != 0;
+            this.checkBoxAdjustSensitivity.Checked = this.globaldata->featureClearContrast1 != 0;
             this.checkBoxAdjustThreshold.Checked = this.globaldata->bAdjustThreshold != 0;
 
             this.trackBarHiFreqCompensation.Value = this.globaldata->nHiFreqCompensation;
@@ -1454,7 +1494,7 @@ namespace gloplug
             string szValue = null;
             nNewValue = 0;
             nNewValue = this.trackBarLowFreqThreshold.Value;
-            this.globaldata->nMinFreqToAnalyzeThreshold = nNewValue;
+            this.globaldata->nLowFreqThreshold = nNewValue;
             szValue = "" + nNewValue;
             this.labelLowFreqThresholdValue.Text = szValue;
             Msg("trackBarLowFreqThreshold    Value=" + nNewValue);
@@ -1467,7 +1507,7 @@ namespace gloplug
             string szValue = null;
             nNewValue = 0;
             nNewValue = this.trackBarMidFreqThreshold.Value;
-            this.globaldata->nMinFreqToAnalyzeThresholdMid = nNewValue;
+            this.globaldata->nMidFreqThreshold = nNewValue;
             szValue = "" + nNewValue;
             this.labelMidFreqThresholdValue.Text = szValue;
             Msg("trackBarMidFreqThreshold    Value=" + nNewValue);
@@ -1480,7 +1520,7 @@ namespace gloplug
             string szValue = null;
             nNewValue = 0;
             nNewValue = this.trackBarHiFreqThreshold.Value;
-            this.globaldata->nMinFreqToAnalyzeThresholdHi = nNewValue;
+            this.globaldata->nHiFreqThreshold = nNewValue;
             szValue = "" + nNewValue;
             this.labelHiFreqThresholdValue.Text = szValue;
             Msg("trackBarHiFreqThreshold    Value=" + nNewValue);
@@ -1516,8 +1556,8 @@ namespace gloplug
         }
         private unsafe void checkBoxAdjustSensitivity_CheckedChanged(object sender, System.EventArgs e)
         {
-            this.globaldata->bAdjustSensitivity = (byte)(this.checkBoxAdjustSensitivity.Checked ? 1 : 0);
-            Msg("Test bAdjustSensitivity = " + (this.globaldata->bAdjustSensitivity != 0));
+            this.globaldata->featureClearContrast1 = (byte)(this.checkBoxAdjustSensitivity.Checked ? 1 : 0);
+            Msg("Test bAdjustSensitivity = " + (this.globaldata->featureClearContrast1 != 0));
             ResetSettings();
         }
         private unsafe void checkBoxAdjustThreshold_CheckedChanged(object sender, System.EventArgs e)

@@ -16,7 +16,7 @@ namespace gloplug
 
 		unsafe private void InitGlobalData()
 		{
-			globaldata->isDialogPacManOpen = 0;
+			globaldata->bPacmandlg = 0;
 
 			if ((this.components != null)) this.components.Dispose();
 		}
@@ -32,7 +32,7 @@ namespace gloplug
 			// back.
 			bDoNotResetSettings = true;
 
-			decimal temp0 = (decimal)globaldata->pacman_falloff;
+			decimal temp0 = (decimal)globaldata->nPacManFalloff;
 			// Values outside 1 to 200 throw, so the host must store a falloff in that range.
 			numericUpDownFalloff.Value = temp0;
 
@@ -45,7 +45,7 @@ namespace gloplug
 				return;
 
 			decimal temp0 = numericUpDownFalloff.Value;
-			globaldata->pacman_falloff = (int)temp0;
+			globaldata->nPacManFalloff = (int)temp0;
 		}
 
 		private void numericUpDownFalloff_ValueChanged(object sender, EventArgs e)

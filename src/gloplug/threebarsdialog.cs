@@ -16,7 +16,7 @@ namespace gloplug
 
 		unsafe private void InitGlobalData()
 		{
-			globaldata->isDialogThreeBarsOpen = 0;
+			globaldata->bThreebarsdlg = 0;
 
 			if ((this.components != null)) this.components.Dispose();
 		}
@@ -32,7 +32,7 @@ namespace gloplug
 			// and marking the falloff changed.
 			bDoNotResetSettings = true;
 
-			decimal temp0 = globaldata->t3bars_falloff;
+			decimal temp0 = globaldata->n3BarsFalloff;
 			// Throws if the stored falloff lies outside the control's 1 to 200 range.
 			numericUpDownFalloff.Value = temp0;
 
@@ -45,7 +45,7 @@ namespace gloplug
 				return;
 
 			decimal temp0 = numericUpDownFalloff.Value;
-			globaldata->t3bars_falloff = (int)temp0;
+			globaldata->n3BarsFalloff = (int)temp0;
 			globaldata->t3bars_falloff_changed = 1;
 		}
 
