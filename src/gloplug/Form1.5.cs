@@ -9,8 +9,8 @@ namespace gloplug
 	{
 		/// <summary>
 		/// Draws three cardinal curves across the width, one per band (low, mid, high), each
-		/// peaking at the middle third of its segment. Does nothing until the accumulated timer
-		/// ticks reach the timer count.
+		/// peaking at the middle third of its segment. Does nothing unless the low band's range
+		/// is well formed and its end is non-zero.
 		/// </summary>
 		private unsafe void DrawCardinalVertical( Graphics graphics, int nPenWidthPassed, int nTensionPassed, int nArgbLow, int nArgbMid, int nArgbHi )
 		{
@@ -28,8 +28,8 @@ namespace gloplug
 			tension = nTensionPassed;
 			tension = tension / 100;
 
-			// Curves rest on the vertical midpoint of the graph and rise above it by the falloff
-			// amount.
+			// Curves rest on the vertical midpoint of the graph and rise above it by the held band
+			// level.
 			int HalfGraphHeight = stats->gDrawAreaHeight/2;
 			///////////////////////////////////////////////////////
 
@@ -58,11 +58,11 @@ namespace gloplug
 			nScreenYOffset = 0;
 			nLoop = 0;
 
-			// Skip drawing until enough ticks have built up for this frame.
+			// The same range guard as Draw3Bars and DrawCardinalHorizontal.
 			if( globaldata->nMaxFreqToAnalyze < globaldata->nMinFreqToAnalyze ) return;
 
 
-			// With zero ticks there is no collected data, so the stats passes and drawing are
+			// With a zero end there is no range to average, so the stats passes and drawing are
 			// skipped.
 			if( globaldata->nMaxFreqToAnalyze != 0 )
 			{
@@ -107,9 +107,9 @@ namespace gloplug
 				myPenGlobal.Color = colormyPenC1;
 				myPenGlobal.Width = width;
 				pixelwidth = (int)myPenGlobal.Width;
-				// The falloff height is the larger of the configured falloff and the tick range
-				// above the default Y offset. For example, with a falloff of 20, a tick value of
-				// 70 and an offset of 30, the height is 40.
+				// The height is a decaying peak hold of the sensitized band level: the larger of the
+				// level and the held value less nCardinalFalloff. For example, with a level of 20,
+				// a held value of 70 and a falloff of 30, the height is 40.
 				nFalloff = stats->tmpVerAverage;
 				if( globaldata->nRangePastPeakTick - globaldata->nCardinalFalloff > nFalloff )
 				{
@@ -139,8 +139,7 @@ namespace gloplug
 				myPenGlobal.Color = colormyPenC2;
 				myPenGlobal.Width = width;
 				pixelwidth = (int)myPenGlobal.Width;
-				// The mid band takes its base falloff from nPacManFalloff, whereas the low and
-				// high bands use nCardinalFalloff.
+				// The mid band holds its own peak, with the same falloff.
 				nFalloff = stats->tmpHorAverage;
 				if( globaldata->nRangePastPeakTickMid - globaldata->nCardinalFalloff > nFalloff )
 				{
