@@ -739,7 +739,7 @@ partial class Module1
         string[] lines;
         try
         {
-            lines = System.IO.File.ReadAllLines( System.IO.Path.Combine( System.Windows.Forms.Application.StartupPath, "default.glo" ) );
+            lines = System.IO.File.ReadAllLines( System.IO.Path.Combine( System.IO.Path.GetDirectoryName( typeof( Module1 ).Assembly.Location ), "default.glo" ) );
         }
         catch ( System.Exception )
         {

@@ -269,6 +269,8 @@ namespace gloplugwmp
 		public NowPlayingForm()
 		{
 			Text = "Now Playing";
+			StartPosition = FormStartPosition.Manual;
+			Location = new Point(860, 500);
 			ClientSize = new Size(400, 300);
 			label.Dock = DockStyle.Fill;
 			label.Text = "No frames received";
