@@ -1,5 +1,6 @@
-// Test helpers: every test body runs on one UI thread with a message loop, the registry lives in a
-// fresh HOME, and the modal boxes the program shows are answered (OK) unless a test answers them.
+// Test helpers: every test body runs on one UI thread with a message loop, the user's registry
+// keys are put back afterwards, and the modal boxes the program shows are answered (OK) unless a
+// test answers them.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -27,9 +28,13 @@ namespace gloplug.Tests
 
 		static Gui()
 		{
-			string sHome = Path.Combine(Path.GetTempPath(), "gloplug-tests-" + Guid.NewGuid().ToString("N"));
-			Directory.CreateDirectory(sHome);
-			Environment.SetEnvironmentVariable("HOME", sHome);
+			// the tests use the user's registry: his GloPlug keys are put back when they end
+			Dictionary<string, object> gloplug = Backup(@"Software\gloplug"), plugin = Backup(@"Software\gloplugwmp");
+			AppDomain.CurrentDomain.ProcessExit += (s, e) =>
+			{
+				Restore(@"Software\gloplug", gloplug);
+				Restore(@"Software\gloplugwmp", plugin);
+			};
 			ManualResetEvent ready = new ManualResetEvent(false);
 			Control control = null;
 			// the UI thread must not touch Gui's statics before this constructor ends
@@ -48,6 +53,22 @@ namespace gloplug.Tests
 			thread.Start();
 			ready.WaitOne();
 			ui = control;
+		}
+
+		static Dictionary<string, object> Backup(string sKey)
+		{
+			RegistryKey key = Registry.CurrentUser.OpenSubKey(sKey);
+			return key == null ? null : key.GetValueNames().ToDictionary(n => n, n => key.GetValue(n));
+		}
+
+		static void Restore(string sKey, Dictionary<string, object> values)
+		{
+			Registry.CurrentUser.DeleteSubKeyTree(sKey, false);
+			if (values == null)
+				return;
+			RegistryKey key = Registry.CurrentUser.CreateSubKey(sKey);
+			foreach (KeyValuePair<string, object> v in values)
+				key.SetValue(v.Key, v.Value);
 		}
 
 		static void AnswerModals()
@@ -106,6 +127,19 @@ namespace gloplug.Tests
 			form.Show();
 			Wait(100);
 			return form;
+		}
+
+		/// <summary>Answers the next file dialog with sPath, as a user typing it and pressing Save/Open.</summary>
+		public static void AnswerFileDialog(string sPath)
+		{
+			OnModal = f =>
+			{
+				if (!f.GetType().FullName.Contains("CommonDialog"))
+					return false;
+				f.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && !c.Text.Contains("*")).Text = sPath;
+				f.Controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+				return true;
+			};
 		}
 
 		public static object Call(object o, string sMethod, params object[] args)

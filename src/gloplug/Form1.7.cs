@@ -76,7 +76,7 @@ namespace gloplug
 			sDllNameFromRegistry = (string)key.GetValue("Path");
 			if (sDllNameFromRegistry == null)
 				return -2;
-			return File.Exists(sDllNameFromRegistry) ? 0 : -3;
+			return File.Exists(sDllNameFromRegistry.Replace('\\', Path.DirectorySeparatorChar)) ? 0 : -3;
 		}
 
 		/// <summary>
