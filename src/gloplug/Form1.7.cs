@@ -174,6 +174,7 @@ namespace gloplug
 		/// </summary>
 		private unsafe void DrawPacMan(Graphics graphics, int nArgbLow, int nArgbMid, int nArgbHi)
 		{
+			int[] nArgb = { nArgbLow, nArgbMid, nArgbHi };
 			int nThird = stats->gDrawAreaWidth / 3;
 			int nSize = Math.Min(nThird, stats->gDrawAreaHeight) - 20;
 			if (nSize < 10)
@@ -185,7 +186,7 @@ namespace gloplug
 			for (int i = 0; i < 3; i++)
 			{
 				DrawPacManFigure(graphics, i, new Rectangle(i * nThird + (nThird - nSize) / 2, (stats->gDrawAreaHeight - nSize) / 2, nSize, nSize),
-					new int[] { nArgbLow, nArgbMid, nArgbHi }[i], globaldata->nPacManPeak[i]);
+					nArgb[i], globaldata->nPacManPeak[i]);
 			}
 		}
 
@@ -194,6 +195,7 @@ namespace gloplug
 		/// </summary>
 		private unsafe void DrawPacManBullseye(Graphics graphics, int nArgbLow, int nArgbMid, int nArgbHi)
 		{
+			int[] nArgb = { nArgbLow, nArgbMid, nArgbHi };
 			int nSize = Math.Min(stats->gDrawAreaWidth, stats->gDrawAreaHeight) - 20;
 			if (nSize < 30)
 				return;
@@ -205,7 +207,7 @@ namespace gloplug
 			{
 				int nRingSize = nSize * (3 - i) / 3;
 				DrawPacManFigure(graphics, i, new Rectangle((stats->gDrawAreaWidth - nRingSize) / 2, (stats->gDrawAreaHeight - nRingSize) / 2, nRingSize, nRingSize),
-					new int[] { nArgbLow, nArgbMid, nArgbHi }[i], globaldata->nPacManBullseyePeak[i]);
+					nArgb[i], globaldata->nPacManBullseyePeak[i]);
 			}
 		}
 
