@@ -18,7 +18,7 @@ internal partial class Module1
 {
 	internal const int SRCCOPY = 0x00CC0020;
 
-	// memory DCs and their bitmaps, window DCs and their windows
+	// what each handle stands for; the tables also keep the objects alive while their handles are out
 	static readonly Dictionary<IntPtr, Graphics> memoryDCs = new Dictionary<IntPtr, Graphics>();
 	static readonly Dictionary<IntPtr, Bitmap> bitmaps = new Dictionary<IntPtr, Bitmap>();
 	static readonly Dictionary<IntPtr, IntPtr> windowDCs = new Dictionary<IntPtr, IntPtr>();

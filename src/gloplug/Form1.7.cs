@@ -144,6 +144,14 @@ namespace gloplug
 		}
 
 		/// <summary>
+		/// Whether band nBand (0 low, 1 mid, 2 hi) is muted.
+		/// </summary>
+		private unsafe bool BandDisabled(int nBand)
+		{
+			return (nBand == 0 ? globaldata->bDisableLow : nBand == 1 ? globaldata->bDisableMid : globaldata->bDisableHi) != 0;
+		}
+
+		/// <summary>
 		/// Each band's colour fills its third of the area, faded in and out with the band's level
 		/// (55..255) as its alpha.
 		/// </summary>
@@ -151,7 +159,6 @@ namespace gloplug
 		{
 			int nAlpha, nRed, nGreen, nBlue;
 			int[] nArgb = { nArgbLow, nArgbMid, nArgbHi };
-			byte[] bDisable = { globaldata->bDisableLow, globaldata->bDisableMid, globaldata->bDisableHi };
 			int nThird = stats->gDrawAreaWidth / 3;
 
 			StatsInitializeForDrawing();
@@ -160,7 +167,7 @@ namespace gloplug
 			HoldPeaks(globaldata->nFadeInOutPeak, globaldata->nFadeInOutFalloff);
 			for (int i = 0; i < 3; i++)
 			{
-				if (bDisable[i] != 0)
+				if (BandDisabled(i))
 					continue;
 				SeparateColorsIntoARGB(nArgb[i], &nAlpha, &nRed, &nGreen, &nBlue);
 				mySolidBrushGlobal.Color = Color.FromArgb(Math.Min(255, globaldata->nFadeInOutPeak[i]), nRed, nGreen, nBlue);
@@ -216,8 +223,7 @@ namespace gloplug
 		/// </summary>
 		private unsafe void DrawPacManFigure(Graphics graphics, int nBand, Rectangle rect, int nArgb, int nMouth)
 		{
-			byte[] bDisable = { globaldata->bDisableLow, globaldata->bDisableMid, globaldata->bDisableHi };
-			if (bDisable[nBand] != 0)
+			if (BandDisabled(nBand))
 				return;
 			nMouth = Math.Max(0, Math.Min(180, nMouth));
 			mySolidBrushGlobal.Color = Color.FromArgb(nArgb);
@@ -272,14 +278,13 @@ namespace gloplug
 		private unsafe void DrawTrinoculars(Graphics graphics, bool bSolid, int* nRadii, int nArgbLow, int nArgbMid, int nArgbHi)
 		{
 			int[] nArgb = { nArgbLow, nArgbMid, nArgbHi };
-			byte[] bDisable = { globaldata->bDisableLow, globaldata->bDisableMid, globaldata->bDisableHi };
 			int nPointY = stats->gDrawAreaHeight / 2;
 			myPenGlobal.Width = globaldata->nCircles3PenWidth;
 			for (int i = 0; i < 3; i++)
 			{
 				int nPointX = stats->gDrawAreaWidth * (2 * i + 1) / 6;
 				int r = nRadii[i];
-				if (bDisable[i] != 0 || r <= 0)
+				if (BandDisabled(i) || r <= 0)
 					continue;
 				if (bSolid)
 				{
@@ -304,7 +309,6 @@ namespace gloplug
 			int[] nStart = { globaldata->nMinFreqToAnalyze, globaldata->nMinFreqToAnalyzeMid, globaldata->nMinFreqToAnalyzeHi };
 			int[] nEnd = { globaldata->nMaxFreqToAnalyze, globaldata->nMaxFreqToAnalyzeMid, globaldata->nMaxFreqToAnalyzeHi };
 			int[] nArgb = { nArgbLow, nArgbMid, nArgbHi };
-			byte[] bDisable = { globaldata->bDisableLow, globaldata->bDisableMid, globaldata->bDisableHi };
 			int i, nBars = 0;
 			if (nEnd[0] < nStart[0] || nEnd[0] == 0 || nBarsPerLowRange < 1)
 				return;
@@ -332,7 +336,7 @@ namespace gloplug
 					int nHeight = (int)(dSum / (nLast - nFirst + 1));
 					nHeight = Math.Max(nHeight, globaldata->nAnalyzer2Peak[nBar] - globaldata->nBetterAnalyzerFalloff);
 					globaldata->nAnalyzer2Peak[nBar] = nHeight;
-					if (bDisable[i] == 0 && nHeight > 0)
+					if (!BandDisabled(i) && nHeight > 0)
 						graphics.FillRectangle(mySolidBrushGlobal, nXPos, nBase - nHeight, Math.Max(1, nBarWidth - 1), nHeight);
 					nXPos += nBarWidth;
 					nBar++;
