@@ -32,12 +32,14 @@ internal partial class Module1
 
 	/// <summary>
 	/// A memory DC starts, as in GDI, with a 1 by 1 bitmap; its handle is a System.Drawing HDC, so
-	/// Graphics.FromHdc draws on it.
+	/// Graphics.FromHdc draws on it. Its Graphics is not finalized: GDI+ refuses to dispose of it
+	/// while the handle is out, and that refusal at exit would end the program.
 	/// </summary>
 	internal static unsafe HDC__* CreateCompatibleDC(HDC__* hdc)
 	{
 		Graphics g = Graphics.FromImage(new Bitmap(1, 1));
 		IntPtr h = g.GetHdc();
+		GC.SuppressFinalize(g);
 		memoryDCs[h] = g;
 		return (HDC__*)h.ToPointer();
 	}
