@@ -161,13 +161,17 @@ namespace gloplug.Tests
 		}
 
 		[Fact]
-		public void FadeInOutShowsTheLoudBandBrightAndTheSilentOneDim()
+		public void FadeInOutShowsTheLoudBandBrightTheSilentOneDimAndANegativeOneNot()
 		{
 			Check(form =>
 			{
-				Bitmap bmp = Draw(form, 200, 0, 0, "DrawFadeInOut", Red, Green, Blue);
+				// compensation below the levels turns the hi band's level negative
+				form.globaldata->bHiFreqCompensation = 1;
+				form.globaldata->nHiFreqCompensation = 10;
+				Bitmap bmp = Draw(form, 200, 0, 200, "DrawFadeInOut", Red, Green, Blue);
 				Assert.True(bmp.GetPixel(W / 6, H / 2).R > 100);
 				Assert.True(bmp.GetPixel(W / 2, H / 2).G <= 56);
+				Assert.Equal(Color.Black.ToArgb(), bmp.GetPixel(5 * W / 6, H / 2).ToArgb());
 			});
 		}
 

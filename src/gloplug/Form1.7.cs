@@ -152,8 +152,8 @@ namespace gloplug
 		}
 
 		/// <summary>
-		/// Each band's colour fills its third of the area, faded in and out with the band's level
-		/// (55..255) as its alpha.
+		/// Each band's colour fills its third of the area, faded in and out with the band's level,
+		/// kept within 0..255, as its alpha.
 		/// </summary>
 		private unsafe void DrawFadeInOut(Graphics graphics, int nArgbLow, int nArgbMid, int nArgbHi)
 		{
@@ -170,7 +170,7 @@ namespace gloplug
 				if (BandDisabled(i))
 					continue;
 				SeparateColorsIntoARGB(nArgb[i], &nAlpha, &nRed, &nGreen, &nBlue);
-				mySolidBrushGlobal.Color = Color.FromArgb(Math.Min(255, globaldata->nFadeInOutPeak[i]), nRed, nGreen, nBlue);
+				mySolidBrushGlobal.Color = Color.FromArgb(Math.Max(0, Math.Min(255, globaldata->nFadeInOutPeak[i])), nRed, nGreen, nBlue);
 				graphics.FillRectangle(mySolidBrushGlobal, i * nThird, 0, nThird, stats->gDrawAreaHeight);
 			}
 		}
