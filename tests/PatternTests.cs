@@ -150,13 +150,23 @@ namespace gloplug.Tests
 		}
 
 		[Fact]
-		public void BetterAnalyzerDrawsWideBarsForTheLoudLowRange()
+		public void BetterAnalyzerSplitsEachRangeIntoTheBarsAskedFor()
 		{
 			Check(form =>
 			{
 				Bitmap bmp = Draw(form, 200, 0, 0, "DrawAnalyzer2", 3, Red, Green, Blue);
 				Assert.True(Count(bmp, new Rectangle(10, H - 250, 9, 150), 0) > 0);
 				Assert.Equal(0, Count(bmp, All, 1));
+				foreach (int n in new[] { 6, 7 })
+				{
+					// bars stand on H - 100, one pixel apart: count where one begins
+					bmp = Draw(form, 200, 200, 200, "DrawAnalyzer2", n, Red, Green, Blue);
+					int nBars = 0;
+					for (int x = 1; x < W; x++)
+						if (bmp.GetPixel(x, H - 102).ToArgb() != Color.Black.ToArgb() && bmp.GetPixel(x - 1, H - 102).ToArgb() == Color.Black.ToArgb())
+							nBars++;
+					Assert.Equal(3 * n, nBars);
+				}
 			});
 		}
 

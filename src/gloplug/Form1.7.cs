@@ -300,22 +300,19 @@ namespace gloplug
 		}
 
 		/// <summary>
-		/// Better analyzer: wide bars over the three bands' bucket ranges. The low range is split
-		/// into nBarsPerLowRange bars and the mid and high ranges into bars of the same number of
-		/// buckets; each bar is the mean of its buckets over both channels, held with the falloff.
+		/// Better analyzer: wide bars over the three bands' bucket ranges, each range split into
+		/// nBarsPerLowRange bars; each bar is the mean of its buckets over both channels, held with
+		/// the falloff.
 		/// </summary>
 		private unsafe void DrawAnalyzer2(Graphics graphics, int nBarsPerLowRange, int nArgbLow, int nArgbMid, int nArgbHi)
 		{
 			int[] nStart = { globaldata->nMinFreqToAnalyze, globaldata->nMinFreqToAnalyzeMid, globaldata->nMinFreqToAnalyzeHi };
 			int[] nEnd = { globaldata->nMaxFreqToAnalyze, globaldata->nMaxFreqToAnalyzeMid, globaldata->nMaxFreqToAnalyzeHi };
 			int[] nArgb = { nArgbLow, nArgbMid, nArgbHi };
-			int i, nBars = 0;
+			int i;
 			if (nEnd[0] < nStart[0] || nEnd[0] == 0 || nBarsPerLowRange < 1)
 				return;
-			int nShare = Math.Max(1, (nEnd[0] - nStart[0] + 1 + nBarsPerLowRange - 1) / nBarsPerLowRange);
-			for (i = 0; i < 3; i++)
-				nBars += Math.Max(0, (nEnd[i] - nStart[i] + nShare) / nShare);
-			int nBarWidth = (stats->gDrawAreaWidth - 20) / Math.Max(1, nBars);
+			int nBarWidth = (stats->gDrawAreaWidth - 20) / (3 * nBarsPerLowRange);
 			if (nBarWidth < 1)
 				return;
 
@@ -326,10 +323,12 @@ namespace gloplug
 			int nBar = 0;
 			for (i = 0; i < 3; i++)
 			{
+				int nLength = Math.Max(0, nEnd[i] - nStart[i] + 1);
 				mySolidBrushGlobal.Color = Color.FromArgb(nArgb[i]);
-				for (int nFirst = nStart[i]; nFirst <= nEnd[i]; nFirst += nShare)
+				for (int j = 0; j < nBarsPerLowRange; j++)
 				{
-					int nLast = Math.Min(nEnd[i], nFirst + nShare - 1);
+					int nFirst = nStart[i] + nLength * j / nBarsPerLowRange;
+					int nLast = Math.Max(nFirst, nStart[i] + nLength * (j + 1) / nBarsPerLowRange - 1);
 					double dSum = 0;
 					for (int k = nFirst; k <= nLast; k++)
 						dSum += (globaldata->dValues[k] + globaldata->dValues[1024 + k]) / 2.0;
