@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Xunit;
 
@@ -102,6 +103,7 @@ namespace gloplug.Tests
 				string sPluginYear = gloplugwmp.MediaPlayer.BuildDate.Year.ToString();
 				Assert.Contains(sYear, lines[1]);
 				Assert.Contains(sYear, lines[3]);
+				Assert.Single(Regex.Matches(lines[3], @"\d\d:\d\d:\d\d").Cast<Match>());
 				Assert.Contains(sPluginYear, lines[5]);
 				Assert.Contains(sPluginYear, lines[6]);
 				form.Close();

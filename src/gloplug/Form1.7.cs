@@ -34,7 +34,7 @@ namespace gloplug
 			DateTime dtBuild = File.GetLastWriteTime(typeof(Form1).Assembly.Location);
 			sDateCompiled = dtBuild.ToString("MMM dd yyyy HH:mm:ss");
 			sDateSource = dtBuild.ToString("MMM dd yyyy");
-			Module1.dus(&globaldata->myglobals_CompileTime, sDateCompiled);
+			Module1.dus(&globaldata->myglobals_CompileTime, sDateSource);
 			Module1.dus(&globaldata->sDateSourcew, sDateSource);
 			Module1.dus(&globaldata->sDateSourceg, sDateSource);
 
