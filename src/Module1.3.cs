@@ -63,11 +63,11 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Hands the plug-in GloPlug's window; the plug-in answers with its build dates.
+	/// Attaches GloPlug to the plug-in; the plug-in answers with its build dates.
 	/// </summary>
 	internal static unsafe int ise(mydllinterface* d, HWND__* hwnd)
 	{
-		gloplugwmp.MediaPlayer.Attach(new IntPtr(hwnd));
+		gloplugwmp.MediaPlayer.Attach();
 		DateTime dt = gloplugwmp.MediaPlayer.BuildDate;
 		dus(&d->nNextStructOffsetw, dt.ToString("MMM dd yyyy"));
 		dus(&d->nNextStructOffsetg, dt.ToString("HH:mm:ss"));

@@ -311,7 +311,7 @@ internal partial class Module1
 					c.bShowRangeSums = false;
 				}
 			}
-			// The registry name bBasicAnalyzer fills bMaxEqualizer; renaming either side breaks
+			// The registry name bBasicAnalyzer fills its namesake field; renaming either side breaks
 			// the link.
 			@string = (string)registryKey.GetValue("bBasicAnalyzer");
 			if (@string == null)

@@ -20,16 +20,12 @@ namespace gloplugwmp
 		static int nLastSong = -1;
 		static NowPlayingForm nowPlaying;
 
-		/// <summary>The window GloPlug runs in, handed over when it attaches.</summary>
-		public static IntPtr GloplugWindow { get; private set; }
-
 		/// <summary>
 		/// GloPlug attaches: the song list is read from GLOPLUG_SONGS, the clock starts at the
 		/// first song, and the Now Playing window is shown.
 		/// </summary>
-		public static void Attach(IntPtr hwndGloplug)
+		public static void Attach()
 		{
-			GloplugWindow = hwndGloplug;
 			songs = new List<Song>();
 			string sList = Environment.GetEnvironmentVariable("GLOPLUG_SONGS") ?? "";
 			foreach (string sPath in sList.Split(new[] { ':' }, StringSplitOptions.RemoveEmptyEntries))
