@@ -37,11 +37,15 @@ namespace gloplug.Tests
 				double dFirst = s->averageIntLeftMusic;
 				Gui.Call(form, "StatsComputeAverages");
 				Assert.Equal(dFirst, s->averageIntLeftMusic);
-				// range 0..14, the divisor is end + 2 less the quiet bins: 800 / 16
-				Assert.Equal(50.0, dFirst, 6);
+				// range 0..14, the divisor is the bin count less the quiet bins: 800 / 15
+				Assert.Equal(800.0 / 15, dFirst, 6);
+				// the mid range 15..135 at one level averages to that level
+				Low(g, 15, 135, 60);
+				Gui.Call(form, "StatsComputeAverages");
+				Assert.Equal(60.0, s->averageIntCenterMusic, 6);
 				g->bIgnoreZeroValuesForAvg = 1;
 				Gui.Call(form, "StatsComputeAverages");
-				Assert.Equal(800.0 / 9, s->averageIntLeftMusic, 6);
+				Assert.Equal(100.0, s->averageIntLeftMusic, 6);
 			});
 		}
 
@@ -60,9 +64,9 @@ namespace gloplug.Tests
 				Low(g, 0, 13, 10);
 				Low(g, 14, 14, 100);
 				Gui.Call(form, "StatsComputeAverages");
-				Assert.Equal(15.0, s->averageIntLeftMusic, 6);
+				Assert.Equal(16.0, s->averageIntLeftMusic, 6);
 				Gui.Call(form, "StatsApplyRatios");
-				Assert.Equal(100.0 * 100.0 / 15.0, g->dValues[14], 6);
+				Assert.Equal(100.0 * 100.0 / 16.0, g->dValues[14], 6);
 				Assert.Equal(10.0, g->dValues[0]);
 			});
 		}

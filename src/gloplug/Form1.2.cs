@@ -532,11 +532,12 @@ namespace gloplug
 			}
 			stats->dSumTotals = stats->dTotal + stats->dTotalB1;
 
-			// After the loop n is Max+1, so the divisor is (Max + 2 - below-threshold count).
-			// Example: range 10..19 with 3 quiet bins gives 20 + 1 - 3 = 18. The counts only grow
-			// when bCollectClassic is set; otherwise every bin counts.
-			stats->dAvgA = stats->dTotal / (n + 1 - stats->nLessThanA);
-			stats->dAvgA1 = stats->dTotalB1 / (n + 1 - stats->nLessThanB1);
+			// After the loop n is Max+1, so the divisor is the bin count less the below-threshold
+			// count. Example: range 10..19 with 3 quiet bins gives 20 - 10 - 3 = 7. The counts only
+			// grow when bIgnoreZeroValuesForAvg is set; otherwise every bin counts. With every bin
+			// quiet the divisor is 1.
+			stats->dAvgA = stats->dTotal / Math.Max(1, n - globaldata->nMinFreqToAnalyze - stats->nLessThanA);
+			stats->dAvgA1 = stats->dTotalB1 / Math.Max(1, n - globaldata->nMinFreqToAnalyze - stats->nLessThanB1);
 			stats->averageIntLeftMusic = stats->dAvgA + stats->dAvgA1;
 			stats->averageIntLeftMusic = stats->averageIntLeftMusic / 2.0;
 
@@ -558,8 +559,8 @@ namespace gloplug
 			}
 			stats->d2SumTotals = stats->d2Total + stats->d2Total2;
 
-			stats->d2AvgA = stats->d2Total / (n + 1 - stats->nLessThanA2);
-			stats->d2AvgA1 = stats->d2Total2 / (n + 1 - stats->nLessThanB2);
+			stats->d2AvgA = stats->d2Total / Math.Max(1, n - globaldata->nMinFreqToAnalyzeMid - stats->nLessThanA2);
+			stats->d2AvgA1 = stats->d2Total2 / Math.Max(1, n - globaldata->nMinFreqToAnalyzeMid - stats->nLessThanB2);
 			stats->averageIntCenterMusic = stats->d2AvgA + stats->d2AvgA1;
 			stats->averageIntCenterMusic = stats->averageIntCenterMusic / 2.0;
 
@@ -581,8 +582,8 @@ namespace gloplug
 			}
 			stats->d4SumTotals = stats->d4Total + stats->d4Total2;
 
-			stats->d4AvgA = stats->d4Total / (n + 1 - stats->nLessThanA4);
-			stats->d4AvgA1 = stats->d4Total2 / (n + 1 - stats->nLessThanB4);
+			stats->d4AvgA = stats->d4Total / Math.Max(1, n - globaldata->nMinFreqToAnalyzeHi - stats->nLessThanA4);
+			stats->d4AvgA1 = stats->d4Total2 / Math.Max(1, n - globaldata->nMinFreqToAnalyzeHi - stats->nLessThanB4);
 			stats->averageIntRightMusic = stats->d4AvgA + stats->d4AvgA1;
 			stats->averageIntRightMusic = stats->averageIntRightMusic / 2.0;
 
