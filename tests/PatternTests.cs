@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Threading;
 using Xunit;
 
 namespace gloplug.Tests
@@ -255,6 +256,13 @@ namespace gloplug.Tests
 				Assert.True(Gui.Field<bool>(form, "bLocalSSPatternCircles"));
 				Assert.False(Gui.Field<bool>(form, "bLocalSSDraw3Bars"));
 				Assert.Equal(0, Count(bmp, new Rectangle(0, 100, 40, 25), 0));
+
+				// a checked pattern of weight zero can't be picked, so the change ends at once
+				g->nSSCirclesWeight = 0;
+				form.GetType().GetField("nSlideShowLastTime").SetValue(form, Gui.Field<int>(form, "nSlideShowLastTime") - 5001);
+				Thread change = new Thread(() => Draw(form, 200, 0, 0, "DrawSlideShow")) { IsBackground = true };
+				change.Start();
+				Assert.True(change.Join(5000));
 			});
 		}
 	}

@@ -9,8 +9,9 @@ namespace gloplug
 		// ----------------------------------------------------------------------------------------------------
 		private unsafe void DrawSlideShow(Graphics graphics)
 		{
-			// Every change step needs the number of checked patterns, both to stop when none is
-			// checked and to cap how many patterns one step may turn on.
+			// Every change step needs the number of checked patterns with a weight above zero, both
+			// to stop when there is none and to cap how many patterns one step may turn on; a
+			// pattern of weight zero has an empty range that no draw can land on.
 			int i;
 			int nCheckedCountSlideShow = 0;
 			int nSlideShowTempCounter;
@@ -18,25 +19,25 @@ namespace gloplug
 			
 			nCheckedCountSlideShow = 0;
 			unsafe {
-				if (globaldata->bSSFadeInOut)
+				if (globaldata->bSSFadeInOut && globaldata->nSSFadeInOutWeight > 0)
 				    {nCheckedCountSlideShow = nCheckedCountSlideShow + 1;}
-				if (globaldata->bSSPacmanStandard)
+				if (globaldata->bSSPacmanStandard && globaldata->nSSPacmanStandardWeight > 0)
 				    {nCheckedCountSlideShow = nCheckedCountSlideShow + 1;}
-				if (globaldata->bSSPacmanBullseye)
+				if (globaldata->bSSPacmanBullseye && globaldata->nSSPacmanBullseyeWeight > 0)
 				    {nCheckedCountSlideShow = nCheckedCountSlideShow + 1;}
-				if (globaldata->bSSTrinocularsStandard)
+				if (globaldata->bSSTrinocularsStandard && globaldata->nSSTrinocularsStandardWeight > 0)
 				    {nCheckedCountSlideShow = nCheckedCountSlideShow + 1;}
-				if (globaldata->bSSTrinocularsSolid)
+				if (globaldata->bSSTrinocularsSolid && globaldata->nSSTrinocularsSolidWeight > 0)
 				    {nCheckedCountSlideShow = nCheckedCountSlideShow + 1;}
-				if (globaldata->bSSCircles)
+				if (globaldata->bSSCircles && globaldata->nSSCirclesWeight > 0)
 				    {nCheckedCountSlideShow = nCheckedCountSlideShow + 1;}
-				if (globaldata->bSS3Bars)
+				if (globaldata->bSS3Bars && globaldata->nSS3BarsWeight > 0)
 				    {nCheckedCountSlideShow = nCheckedCountSlideShow + 1;}
-				if (globaldata->bSSPopeVertical)
+				if (globaldata->bSSPopeVertical && globaldata->nSSPopeVerticalWeight > 0)
 				    {nCheckedCountSlideShow = nCheckedCountSlideShow + 1;}
-				if (globaldata->bSSPopeHorizontal)
+				if (globaldata->bSSPopeHorizontal && globaldata->nSSPopeHorizontalWeight > 0)
 				    {nCheckedCountSlideShow = nCheckedCountSlideShow + 1;}
-				if (globaldata->bSSBetterAnalyzer)
+				if (globaldata->bSSBetterAnalyzer && globaldata->nSSBetterAnalyzerWeight > 0)
 				    {nCheckedCountSlideShow = nCheckedCountSlideShow + 1;}
 			}
 			
