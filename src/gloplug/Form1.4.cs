@@ -54,9 +54,9 @@ namespace gloplug
 			nSlideShowThisTime = (int) Module1.GetTickCount();
 			unsafe {
 				// The duration is in seconds and the tick count is in milliseconds. For example,
-				// with a duration of 10, a change happens once the tick count passes the last
-				// change time plus 10000.
-				if (nSlideShowThisTime > nSlideShowLastTime + globaldata->nSlideShowSeconds * 1000) {
+				// with a duration of 10, a change happens once more than 10000 ms have passed
+				// since the last change time, also across the tick count's wrap.
+				if ((uint)(nSlideShowThisTime - nSlideShowLastTime) > globaldata->nSlideShowSeconds * 1000) {
 				    nSlideShowLastTime = nSlideShowThisTime;
 				    bSlideShowChange = true;
 				}
