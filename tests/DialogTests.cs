@@ -92,6 +92,13 @@ namespace gloplug.Tests
 				Gui.Field<CheckBox>(form.slideshowdlg, "checkBoxPacManBullseye").Checked = !g->bSSPacmanBullseye;
 				Assert.Equal(12, g->nSlideShowSeconds);
 				Assert.Equal(Gui.Field<CheckBox>(form.slideshowdlg, "checkBoxPacManBullseye").Checked, g->bSSPacmanBullseye);
+				// a Low above its Hi is refused and the control goes back, so the next write keeps the stored Low
+				int nLow = g->nSSCirclesNumLinesLow;
+				Gui.Boxes.Clear();
+				Set(form.slideshowdlg, "CirclesNumLinesLow", g->nSSCirclesNumLinesHi + 1);
+				Gui.Field<CheckBox>(form.slideshowdlg, "checkBoxCircles").Checked = !g->bSSCircles;
+				Assert.Equal(new[] { "ERROR:CirclesNumLinesLow Low must be <= Hi" }, Gui.Boxes);
+				Assert.Equal(nLow, g->nSSCirclesNumLinesLow);
 				form.Close();
 			});
 		}

@@ -1374,8 +1374,8 @@ namespace gloplug
 
         /// <summary>
         /// Handler for PopeVerticalTensionHi, as wired in InitializeComponent. It keeps the same
-        /// Low &lt;= Hi rule as the other range pairs. On a violation it only shows the message and
-        /// skips the write, and the control keeps the value just entered.
+        /// Low &lt;= Hi rule as the other range pairs. On a violation it shows the message, skips the
+        /// write and puts the control back to the stored value.
         /// </summary>
         private void numericUpDown1_ValueChanged(object sender, System.EventArgs e)
         {
@@ -1389,6 +1389,7 @@ namespace gloplug
                  MessageBox.Show("Low value must be <= Hi value.",
                     "ERROR:PopeVertTensionHi Low must be <= Hi",
                     MessageBoxButtons.OK);
+                unsafe { PopeVerticalTensionHi.Value = globaldata->nSSPopeVerticalTensionHi; }
             }
             else
             {
@@ -1420,6 +1421,7 @@ namespace gloplug
                 MessageBox.Show("Low value must be <= Hi value.",
                     "ERROR:CirclesNumLinesLow Low must be <= Hi",
                     MessageBoxButtons.OK);
+                unsafe { CirclesNumLinesLow.Value = globaldata->nSSCirclesNumLinesLow; }
             }
             else
             {
@@ -1437,6 +1439,7 @@ namespace gloplug
                 MessageBox.Show("Low value must be <= Hi value.",
                     "ERROR:CirclesNumLinesHi Low must be <= Hi",
                     MessageBoxButtons.OK);
+                unsafe { CirclesNumLinesHi.Value = globaldata->nSSCirclesNumLinesHi; }
             }
             else
             {
@@ -1454,6 +1457,7 @@ namespace gloplug
                 MessageBox.Show("Low value must be <= Hi value.",
                     "ERROR:CirclesPenWidthLow Low must be <= Hi",
                     MessageBoxButtons.OK);
+                unsafe { CirclesPenWidthLow.Value = globaldata->nSSCirclesPenWidthLow; }
             }
             else
             {
@@ -1471,6 +1475,7 @@ namespace gloplug
                 MessageBox.Show("Low value must be <= Hi value.",
                     "ERROR:CirclesPenWidthHi Low must be <= Hi",
                     MessageBoxButtons.OK);
+                unsafe { CirclesPenWidthHi.Value = globaldata->nSSCirclesPenWidthHi; }
             }
             else
             {
@@ -1494,6 +1499,7 @@ namespace gloplug
                 MessageBox.Show("Low value must be <= Hi value.",
                     "ERROR:BetterAnalyzerBarsLow Low must be <= Hi",
                     MessageBoxButtons.OK);
+                unsafe { BetterAnalyzerBarsLow.Value = globaldata->nSSBetterAnalyzerNumBarsLow; }
             }
             else
             {
@@ -1511,6 +1517,7 @@ namespace gloplug
                 MessageBox.Show("Low value must be <= Hi value.",
                     "ERROR:BetterAnalyzerBarsHi Low must be <= Hi",
                     MessageBoxButtons.OK);
+                unsafe { BetterAnalyzerBarsHi.Value = globaldata->nSSBetterAnalyzerNumBarsHi; }
             }
             else
             {
@@ -1534,6 +1541,7 @@ namespace gloplug
                 MessageBox.Show("Low value must be <= Hi value.",
                     "ERROR:BarsPenWidthLow Low must be <= Hi",
                     MessageBoxButtons.OK);
+                unsafe { BarsPenWidthLow.Value = globaldata->nSS3BarsPenWidthLow; }
             }
             else
             {
@@ -1551,6 +1559,7 @@ namespace gloplug
                 MessageBox.Show("Low value must be <= Hi value.",
                     "ERROR:BarsPenWidthHi Low must be <= Hi",
                     MessageBoxButtons.OK);
+                unsafe { BarsPenWidthHi.Value = globaldata->nSS3BarsPenWidthHi; }
             }
             else
             {
@@ -1574,6 +1583,7 @@ namespace gloplug
                 MessageBox.Show("Low value must be <= Hi value.",
                     "ERROR:PopeVerticalPenWidthLow Low must be <= Hi",
                     MessageBoxButtons.OK);
+                unsafe { PopeVerticalPenWidthLow.Value = globaldata->nSSPopeVerticalPenWidthLow; }
             }
             else
             {
@@ -1591,6 +1601,7 @@ namespace gloplug
                 MessageBox.Show("Low value must be <= Hi value.",
                     "ERROR: Low must be <= Hi",
                     MessageBoxButtons.OK);
+                unsafe { PopeVerticalPenWidthHi.Value = globaldata->nSSPopeVerticalPenWidthHi; }
             }
             else
             {
@@ -1608,6 +1619,7 @@ namespace gloplug
                 MessageBox.Show("Low value must be <= Hi value.",
                     "ERROR:PopeVerticalTensionLow Low must be <= Hi",
                     MessageBoxButtons.OK);
+                unsafe { PopeVerticalTensionLow.Value = globaldata->nSSPopeVerticalTensionLow; }
             }
             else
             {
@@ -1631,6 +1643,7 @@ namespace gloplug
                 MessageBox.Show("Low value must be <= Hi value.",
                     "ERROR:PopeHorizontalPenWidthLow Low must be <= Hi",
                     MessageBoxButtons.OK);
+                unsafe { PopeHorizontalPenWidthLow.Value = globaldata->nSSPopeHorizontalPenWidthLow; }
             }
             else
             {
@@ -1648,6 +1661,7 @@ namespace gloplug
                 MessageBox.Show("Low value must be <= Hi value.",
                     "ERROR:PopeHorizPenHi Low must be <= Hi",
                     MessageBoxButtons.OK);
+                unsafe { PopeHorizontalPenWidthHi.Value = globaldata->nSSPopeHorizontalPenWidthHi; }
             }
             else
             {
@@ -1665,6 +1679,7 @@ namespace gloplug
                 MessageBox.Show("Low value must be <= Hi value.",
                     "ERROR:PopeHorizTenLow Low must be <= Hi",
                     MessageBoxButtons.OK);
+                unsafe { PopeHorizontalTensionLow.Value = globaldata->nSSPopeHorizontalTensionLow; }
             }
             else
             {
@@ -1682,6 +1697,7 @@ namespace gloplug
                 MessageBox.Show("Low value must be <= Hi value.",
                     "ERROR:PopeHorizTenHi Low must be <= Hi",
                     MessageBoxButtons.OK);
+                unsafe { PopeHorizontalTensionHi.Value = globaldata->nSSPopeHorizontalTensionHi; }
             }
             else
             {
