@@ -78,12 +78,15 @@ namespace gloplug.Tests
 				Gui.Call(form, "fadeInAndOutToolStripMenuItem1_Click", null, EventArgs.Empty);
 				Set(form.fadedlg, "numericUpDownFade", 42);
 				Assert.Equal(42, g->nFadeInOutFalloff);
+				// a stored falloff outside the control's range opens at its nearer end
+				g->nPacManFalloff = 0;
 				Gui.Call(form, "pacManToolStripMenuItem1_Click", null, EventArgs.Empty);
 				Set(form.pacmandlg, "numericUpDownFalloff", 77);
 				Assert.Equal(77, g->nPacManFalloff);
 				Gui.Call(form, "barsToolStripMenuItem_Click", null, EventArgs.Empty);
 				Set(form.threebarsdlg, "numericUpDownFalloff", 66);
 				Assert.Equal(66, g->n3BarsFalloff);
+				g->nTrinocularsSolidFalloff = 150;
 				Gui.Call(form, "trinocularsToolStripMenuItem1_Click", null, EventArgs.Empty);
 				Set(form.trinocularsdlg, "numericUpDownFalloff", 55);
 				Assert.Equal(55, g->nTrinocularsSolidFalloff);

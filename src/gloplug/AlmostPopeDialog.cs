@@ -28,7 +28,7 @@ namespace gloplug
 
 			numericUpDownPenWidth.Value = globaldata->nCardinalPenWidth;
 			numericUpDownTension.Value = globaldata->nCardinalTension;
-			numericUpDownFalloff.Value = globaldata->nCardinalFalloff;
+			numericUpDownFalloff.Value = Math.Max(numericUpDownFalloff.Minimum, Math.Min(numericUpDownFalloff.Maximum, globaldata->nCardinalFalloff));
 
 			bDoNotResetSettings = false;
 		}

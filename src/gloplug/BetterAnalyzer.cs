@@ -27,7 +27,7 @@ namespace gloplug
 			bDoNotResetSettings = true;
 
 			numericUpDownBars.Value = globaldata->nAnalyzer2BarsPerLowRange;
-			numericUpDownFalloff.Value = globaldata->nBetterAnalyzerFalloff;
+			numericUpDownFalloff.Value = Math.Max(numericUpDownFalloff.Minimum, Math.Min(numericUpDownFalloff.Maximum, globaldata->nBetterAnalyzerFalloff));
 
 			bDoNotResetSettings = false;
 		}

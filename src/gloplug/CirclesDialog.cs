@@ -28,7 +28,7 @@ namespace gloplug
 
 			numericUpDownLines.Value = globaldata->nCirclesNumLines;
 			numericUpDownPenWidth.Value = globaldata->nPenWidth;
-			numericUpDownFalloff.Value = globaldata->nCirclesFalloff;
+			numericUpDownFalloff.Value = Math.Max(numericUpDownFalloff.Minimum, Math.Min(numericUpDownFalloff.Maximum, globaldata->nCirclesFalloff));
 
 			bDoNotResetSettings = false;
 		}

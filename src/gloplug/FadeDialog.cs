@@ -103,9 +103,8 @@ namespace gloplug
             // Raised first so the ValueChanged event fired by the next assignment does not write
             // the same value back into the block.
             bDoNotResetSettings = true;
-            // Throws ArgumentOutOfRangeException if the stored int is outside 1 to 100, and the
-            // flag then stays set.
-            unsafe { numericUpDownFade.Value = globaldata->nFadeInOutFalloff; }
+            // A stored int outside 1 to 100 is shown at the nearer end.
+            unsafe { numericUpDownFade.Value = Math.Max(numericUpDownFade.Minimum, Math.Min(numericUpDownFade.Maximum, globaldata->nFadeInOutFalloff)); }
             bDoNotResetSettings = false;
         }
 

@@ -32,9 +32,9 @@ namespace gloplug
 			bDoNotResetSettings = true;
 
 			decimal temp0 = globaldata->nTrinocularsSolidFalloff;
-			// No Maximum is set, so the control keeps its default of 100; stored falloffs outside
-			// 1 to 100 throw here.
-			numericUpDownFalloff.Value = temp0;
+			// No Maximum is set, so the control keeps its default of 100; a stored falloff outside
+			// 1 to 100 is shown at the nearer end and stays stored until the user changes it.
+			numericUpDownFalloff.Value = Math.Max(numericUpDownFalloff.Minimum, Math.Min(numericUpDownFalloff.Maximum, temp0));
 
 			bDoNotResetSettings = false;
 		}

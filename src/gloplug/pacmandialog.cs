@@ -33,8 +33,8 @@ namespace gloplug
 			bDoNotResetSettings = true;
 
 			decimal temp0 = (decimal)globaldata->nPacManFalloff;
-			// Values outside 1 to 200 throw, so the host must store a falloff in that range.
-			numericUpDownFalloff.Value = temp0;
+			// A stored falloff outside 1 to 200 is shown at the nearer end.
+			numericUpDownFalloff.Value = Math.Max(numericUpDownFalloff.Minimum, Math.Min(numericUpDownFalloff.Maximum, temp0));
 
 			bDoNotResetSettings = false;
 		}

@@ -33,8 +33,8 @@ namespace gloplug
 			bDoNotResetSettings = true;
 
 			decimal temp0 = globaldata->n3BarsFalloff;
-			// Throws if the stored falloff lies outside the control's 1 to 200 range.
-			numericUpDownFalloff.Value = temp0;
+			// A stored falloff outside the control's 1 to 200 range is shown at the nearer end.
+			numericUpDownFalloff.Value = Math.Max(numericUpDownFalloff.Minimum, Math.Min(numericUpDownFalloff.Maximum, temp0));
 
 			bDoNotResetSettings = false;
 		}
