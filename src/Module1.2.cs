@@ -24,7 +24,7 @@ partial class Module1
         {   
             // well key doesn't exist, so attempt to create first                                
 
-            softwareKey.CreateSubKey("Software\\gloplug");
+            softwareKey.CreateSubKey("Software\\gloplug").Close();
 
             gloplugKey = softwareKey.OpenSubKey("Software\\gloplug", true);
 
@@ -369,6 +369,7 @@ partial class Module1
 
 
         // Every setting has been written by this point. 0 is the only success value.
+        gloplugKey.Close();
         return 0;
     }
 

@@ -1256,6 +1256,7 @@ internal partial class Module1
 				}
 			}
 			// Reached only after every value was read without an exception.
+			registryKey.Close();
 			result = 0;
 		}
 		return result;

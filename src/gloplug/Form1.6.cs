@@ -308,6 +308,7 @@ public partial class Form1 : System.Windows.Forms.Form
             {
                 nVersionFromRegistry = (int)(Int32)tmpobj;
             }
+            GloPluginterface_key.Close();
             Msg("    nGloplugVersion = " + nGloplugVersion);
             Msg("    nVersionFromRegistry = " + nVersionFromRegistry);
             if (nGloplugVersion != nVersionFromRegistry)
@@ -346,6 +347,7 @@ public partial class Form1 : System.Windows.Forms.Form
         else
         {
             Msg("      Registry Key for CurrentUser Software\\gloplug found OK... Deleting it.");
+            GloPluginterface_key.Close();
             // With false as the second argument, a key that has already gone does not raise an
             // error.
             CurrentUser.DeleteSubKey(@"Software\gloplug", false);
@@ -493,12 +495,14 @@ public partial class Form1 : System.Windows.Forms.Form
         // still updated before the early return.
         if (nBoundsX < -50)
         {
+            GloPluginterface_key.Close();
             return;
         }
 
         nBoundsY = Location.Y;
         if (nBoundsY < -40)
         {
+            GloPluginterface_key.Close();
             return;
         }
         // Width and height are taken without limits here. SetInitialBounds is the place that
@@ -514,6 +518,7 @@ public partial class Form1 : System.Windows.Forms.Form
         GloPluginterface_key.SetValue("nBoundsW", zap);
         zap = (int)nBoundsH;
         GloPluginterface_key.SetValue("nBoundsH", zap);
+        GloPluginterface_key.Close();
     }  /*  StoreCurrentBoundsInRegistry() */
 
     private unsafe void aboutGloPlugToolStripMenuItem_Click(object sender, EventArgs e)
