@@ -433,6 +433,7 @@ namespace gloplug
 			n = Module1.isg( dllinterface );
 			zzz = dllinterface->hwndNowPlayingWindow;
 			test = new System.IntPtr( zzz );
+			DisposeOf_gNowPlaying();
 			gNowPlaying = Graphics.FromHwnd( test );
 		}
 

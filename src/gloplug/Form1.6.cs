@@ -554,6 +554,7 @@ public partial class Form1 : System.Windows.Forms.Form
         gloplughelpdlg.Msg("Gloplug dllinterface compile  Date = " + sDLLStruct_xyCompileDateTime + " " + sDataStruct_areaCompileDateTime);
         gloplughelpdlg.Msg("Gloplug dllinterface source   Date = " + sDLLStruct_xySourceString);
         gloplughelpdlg.ShowDialog();
+        gloplughelpdlg.Dispose();
 
     } /* aboutGloPlugToolStripMenuItem_Click */
 
