@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
-using Microsoft.VisualC;
 using Microsoft.Win32;
 
 
