@@ -18,7 +18,7 @@ public unsafe struct mydllinterface
 	public int mptr_GetHwndNowPlaying()
 	{
 		fixed (mydllinterface* p = &this)
-			return Module1.isg(p);
+			return Module1.GetNowPlayingWindow(p);
 	}
 
 	public bool mptr_IsMinimized()
@@ -48,7 +48,7 @@ internal partial class Module1
 	/// Copies the newest spectrum (2 x 1024 levels) into analyzer_buckets and the waveform into
 	/// ad. Returns 0 for the same song, 1 for a new song, -1 when nothing is playing.
 	/// </summary>
-	internal static unsafe int isc(mydllinterface* d, float* analyzer_buckets, float* ad)
+	internal static unsafe int GetSpectrum(mydllinterface* d, float* analyzer_buckets, float* ad)
 	{
 		return gloplugwmp.MediaPlayer.GetSpectrum(analyzer_buckets, ad);
 	}
@@ -56,7 +56,7 @@ internal partial class Module1
 	/// <summary>
 	/// Fetches the Now Playing window handle into hwndNowPlayingWindow; -1 when there is none.
 	/// </summary>
-	internal static unsafe int isg(mydllinterface* d)
+	internal static unsafe int GetNowPlayingWindow(mydllinterface* d)
 	{
 		d->hwndNowPlayingWindow = (HWND__*)gloplugwmp.MediaPlayer.NowPlayingWindow.ToPointer();
 		return d->hwndNowPlayingWindow == null ? -1 : 0;
@@ -65,20 +65,20 @@ internal partial class Module1
 	/// <summary>
 	/// Attaches GloPlug to the plug-in; the plug-in answers with its build dates.
 	/// </summary>
-	internal static unsafe int ise(mydllinterface* d, HWND__* hwnd)
+	internal static unsafe int AttachPlugin(mydllinterface* d, HWND__* hwnd)
 	{
 		gloplugwmp.MediaPlayer.Attach();
 		DateTime dt = gloplugwmp.MediaPlayer.BuildDate;
-		dus(&d->nNextStructOffsetw, dt.ToString("MMM dd yyyy"));
-		dus(&d->nNextStructOffsetg, dt.ToString("HH:mm:ss"));
-		dus(&d->structdllinterfacecS0443w, dt.ToString("MMM dd yyyy"));
+		SetDateString(&d->nNextStructOffsetw, dt.ToString("MMM dd yyyy"));
+		SetDateString(&d->nNextStructOffsetg, dt.ToString("HH:mm:ss"));
+		SetDateString(&d->structdllinterfacecS0443w, dt.ToString("MMM dd yyyy"));
 		return 0;
 	}
 
 	/// <summary>
 	/// The characters of a date string, up to its terminating NUL.
 	/// </summary>
-	internal static unsafe char[] duk(DateString* p)
+	internal static unsafe char[] DateStringChars(DateString* p)
 	{
 		int n = 0;
 		while (n < 63 && p->s[n] != 0)
@@ -92,7 +92,7 @@ internal partial class Module1
 	/// <summary>
 	/// Stores a date string, cut to 63 characters and NUL-terminated.
 	/// </summary>
-	internal static unsafe void dus(DateString* p, string sDate)
+	internal static unsafe void SetDateString(DateString* p, string sDate)
 	{
 		int n = Math.Min(sDate.Length, 63);
 		for (int i = 0; i < n; i++)
@@ -103,7 +103,7 @@ internal partial class Module1
 	/// <summary>
 	/// Zeroes the per-pass totals, so every averaging pass starts from zero.
 	/// </summary>
-	internal static unsafe void isj(Statistics* stats)
+	internal static unsafe void StatsClearTotals(Statistics* stats)
 	{
 		stats->dTotal = 0;
 		stats->dTotalB1 = 0;
@@ -118,7 +118,7 @@ internal partial class Module1
 	/// nPointX + nRadius, for every line the Circles settings allow. They are held until the
 	/// next sample-and-hold update.
 	/// </summary>
-	internal static unsafe void isi(Statistics* stats, int nPointX, int nRadius)
+	internal static unsafe void StatsPickChords(Statistics* stats, int nPointX, int nRadius)
 	{
 		for (int i = 0; i < 256; i++)
 		{

@@ -4,7 +4,7 @@ partial class Module1
     /// Copies the current settings into HKCU\Software\gloplug, one named value per setting. Returns
     /// -1 if the key can be neither opened nor created, otherwise 0.
     /// </summary>
-    static unsafe internal int irv( myglobals * c )
+    static unsafe internal int WriteRegistryValues( myglobals * c )
     {
         int n;
 
@@ -377,7 +377,7 @@ partial class Module1
     /// Exports the settings to a user-chosen .glo file as plain text, one "name=value" line per
     /// setting. Always returns 0, whether the user saves or cancels.
     /// </summary>
-    static unsafe internal int irw( myglobals * c)
+    static unsafe internal int SaveSettingsToAFile( myglobals * c)
     {
         System.Windows.Forms.SaveFileDialog saveFileDialog1 = null;
 
@@ -659,7 +659,7 @@ partial class Module1
     }
             
     // this is passing in a structure as an argument that is essentially a pointer
-    static unsafe internal int iry( myglobals * c)
+    static unsafe internal int LoadSettingsFromAFile( myglobals * c)
     {
         System.Windows.Forms.OpenFileDialog openFileDialog1 = null;
 
@@ -686,7 +686,7 @@ partial class Module1
             if ((myStream = openFileDialog1.OpenFile()) != null)
             {
                 // The result is set before any line is read. A file that is empty, or has no line
-                // irz uses, still returns 0.
+                // ParseSettingsLine uses, still returns 0.
                 nResult = 0;
 
                 inputFile = new System.IO.StreamReader(myStream);
@@ -695,9 +695,9 @@ partial class Module1
                 // strings and are passed on like any other line.
                 while ((line = inputFile.ReadLine()) != null)
                 {
-                    // irz's return value is ignored, so one bad line does not stop the lines after
-                    // it.
-                    irz( c , line );
+                    // ParseSettingsLine's return value is ignored, so one bad line does not stop the
+                    // lines after it.
+                    ParseSettingsLine( c , line );
                 }
 
                 
@@ -718,7 +718,7 @@ partial class Module1
     /// Parses one line of a .glo file into c; returns -1 for a line it cannot parse, so the lines
     /// after it still load.
     /// </summary>
-    static unsafe internal int irz( myglobals * c, string line )
+    static unsafe internal int ParseSettingsLine( myglobals * c, string line )
     {
         try
         {
@@ -735,7 +735,7 @@ partial class Module1
     /// Loads the default settings from default.glo in the program's folder. Returns 0, or -1 when
     /// the file cannot be read.
     /// </summary>
-    static unsafe internal int irx( myglobals * c )
+    static unsafe internal int LoadDefaultSettings( myglobals * c )
     {
         string[] lines;
         try
@@ -748,7 +748,7 @@ partial class Module1
         }
         foreach ( string line in lines )
         {
-            irz( c, line );
+            ParseSettingsLine( c, line );
         }
         return 0;
     }

@@ -10,7 +10,7 @@ internal partial class Module1
 	/// cannot be opened; in that case c is left untouched, so callers must check the result before
 	/// relying on it.
 	/// </summary>
-	internal static int iru(ref myglobals c)
+	internal static int ReadRegistryValues(ref myglobals c)
 	{
 		Object _object;
 		string @string;

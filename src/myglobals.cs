@@ -172,7 +172,7 @@ public unsafe struct myglobals
 	/// </summary>
 	public static int UpdateRegistry(myglobals* c)
 	{
-		return Module1.irv(c);
+		return Module1.WriteRegistryValues(c);
 	}
 
 	/// <summary>

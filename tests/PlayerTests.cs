@@ -24,16 +24,16 @@ namespace gloplug.Tests
 			{
 				Form1 form = Gui.Start(Gui.Wav(100, 1.0) + ":" + Gui.Wav(5000, 1.0));
 				myglobals* g = form.globaldata;
-				Module1.ise(form.dllinterface, null);
-				Assert.Equal(1, Module1.isc(form.dllinterface, g->analyzer_buckets, g->ad));
+				Module1.AttachPlugin(form.dllinterface, null);
+				Assert.Equal(1, Module1.GetSpectrum(form.dllinterface, g->analyzer_buckets, g->ad));
 				// 2048 samples at 44100 Hz: 21.5 Hz a bin
 				Assert.InRange(PeakBin(g), 4, 5);
 				Assert.True(g->analyzer_buckets[4] > 200 && g->analyzer_buckets[300] < 50);
-				Assert.Equal(0, Module1.isc(form.dllinterface, g->analyzer_buckets, g->ad));
+				Assert.Equal(0, Module1.GetSpectrum(form.dllinterface, g->analyzer_buckets, g->ad));
 				Gui.Wait(1100);
-				Assert.Equal(1, Module1.isc(form.dllinterface, g->analyzer_buckets, g->ad));
+				Assert.Equal(1, Module1.GetSpectrum(form.dllinterface, g->analyzer_buckets, g->ad));
 				Assert.InRange(PeakBin(g), 231, 233);
-				Assert.Equal(0, Module1.isc(form.dllinterface, g->analyzer_buckets, g->ad));
+				Assert.Equal(0, Module1.GetSpectrum(form.dllinterface, g->analyzer_buckets, g->ad));
 				form.Close();
 			});
 		}
@@ -44,7 +44,7 @@ namespace gloplug.Tests
 			Gui.Run(() =>
 			{
 				Form1 form = Gui.Start();
-				Assert.Equal(-1, Module1.isc(form.dllinterface, form.globaldata->analyzer_buckets, form.globaldata->ad));
+				Assert.Equal(-1, Module1.GetSpectrum(form.dllinterface, form.globaldata->analyzer_buckets, form.globaldata->ad));
 				TextBox error = Gui.Field<TextBox>(form, "textBoxError");
 				Gui.Call(form, "drawInThisWindowToolStripMenuItem_Click", null, EventArgs.Empty);
 				Gui.Wait(1500);
@@ -52,7 +52,7 @@ namespace gloplug.Tests
 				Assert.Contains("play a song", error.Text);
 
 				Environment.SetEnvironmentVariable("GLOPLUG_SONGS", Gui.Wav(100, 2.0));
-				Module1.ise(form.dllinterface, null);
+				Module1.AttachPlugin(form.dllinterface, null);
 				Gui.Wait(1500);
 				Assert.False(error.Visible);
 				Gui.Call(form, "stopToolStripMenuItem_Click", null, EventArgs.Empty);

@@ -114,7 +114,7 @@ namespace gloplug.Tests
 				for (int i = 0; i < before.Length; i++) before[i] = ((byte*)g)[i];
 				Registry.CurrentUser.DeleteSubKeyTree(@"Software\gloplug", false);
 				Gui.Boxes.Clear();
-				Assert.Equal(-1, Module1.iru(ref *g));
+				Assert.Equal(-1, Module1.ReadRegistryValues(ref *g));
 				Assert.Contains("Did You complete the Gloplug Setup?", Gui.Boxes);
 				for (int i = 0; i < before.Length; i++) Assert.Equal(before[i], ((byte*)g)[i]);
 				form.Close();

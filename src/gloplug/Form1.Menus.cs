@@ -227,7 +227,7 @@ namespace gloplug
 		private unsafe void saveToAFile_Click( object sender, System.EventArgs e )
 		{
 			StatusMsg( "Writing configuration params to a file..." );
-			Module1.irw( globaldata );
+			Module1.SaveSettingsToAFile( globaldata );
 			System.Threading.Thread.Sleep( 500 );
 		}
 
@@ -245,7 +245,7 @@ namespace gloplug
 			// global data. A dialog is refreshed only once its own init flag shows it has read the
 			// global data, because dialogs that have not finished initializing must not be
 			// touched.
-			Module1.iry( globaldata );
+			Module1.LoadSettingsFromAFile( globaldata );
 		   	globaldata->bRedrawNow = true; 
 				
 			if( globaldata->connected == true ) gpc.SetValuesFromGlobalData();
@@ -265,7 +265,7 @@ namespace gloplug
 		{
 			StatusMsg( "Loading configuration params from registry." );
 			int nStatus;
-			nStatus = Module1.iru( ref *globaldata );
+			nStatus = Module1.ReadRegistryValues( ref *globaldata );
 		   	globaldata->bRedrawNow = true; 
 
 			// The pause keeps the status message visible before it is replaced by the DONE
@@ -430,7 +430,7 @@ namespace gloplug
 
 			// Fetches the now-playing window handle and makes a Graphics from that handle, so
 			// drawing can go to that window.
-			n = Module1.isg( dllinterface );
+			n = Module1.GetNowPlayingWindow( dllinterface );
 			zzz = dllinterface->hwndNowPlayingWindow;
 			test = new System.IntPtr( zzz );
 			DisposeOf_gNowPlaying();

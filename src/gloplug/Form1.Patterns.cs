@@ -383,7 +383,7 @@ namespace gloplug
 			
 			if (stats->gSampleAndHoldUpdate != 0)
 			{
-				Module1.isi(stats, nPointX, nLineWidth);
+				Module1.StatsPickChords(stats, nPointX, nLineWidth);
 				stats->gSampleAndHoldUpdate = 0;
 			}
 			

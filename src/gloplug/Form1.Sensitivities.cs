@@ -457,7 +457,7 @@ public unsafe partial class Form1: Form
     /// </summary>
     void StatsInitializeForDrawing()
         {
-        Module1.isj(stats);
+        Module1.StatsClearTotals(stats);
         int nLoopCounter_a = 0;
         double n;
         // Comparing both dimensions catches a width-only or height-only resize. The previous size
@@ -554,7 +554,7 @@ public unsafe partial class Form1: Form
         {
         bool t = true;
         int n, nRetVal;
-        n = Module1.isc(dllinterface, (*globaldata).analyzer_buckets, ( *globaldata ).ad);
+        n = Module1.GetSpectrum(dllinterface, (*globaldata).analyzer_buckets, ( *globaldata ).ad);
         nRetVal = n;
         if ( nRetVal != - 1 ) {
             switch ( nRetVal )

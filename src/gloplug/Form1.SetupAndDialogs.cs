@@ -242,7 +242,7 @@ public partial class Form1 : System.Windows.Forms.Form
         GloPluginterface_key = null;
 
         DialogResult tmpdlgres;
-        int nVersionFromRegistry, nIRX, nIRV;
+        int nVersionFromRegistry, nDefaultsStatus, nRegistryStatus;
         ValueType tmpobj = null;
         bool bNeedToCompleteTheSetup = false;
 
@@ -356,10 +356,10 @@ public partial class Form1 : System.Windows.Forms.Form
         Msg("Old gloplug settings, if any, were deleted.   Step 3... Gloplug Success");
         Msg("");
         Msg("Step 4A... Load default settings from default.glo");
-        nIRX = Module1.irx(globaldata);
+        nDefaultsStatus = Module1.LoadDefaultSettings(globaldata);
         // A failure here is reported but not fatal. The registry write below still runs with
         // whatever globaldata now holds.
-        if (nIRX != 0)
+        if (nDefaultsStatus != 0)
         {
             tmpdlgres = System.Windows.Forms.MessageBox.Show("Failure to load settings from\n"
                 + "default.glo needs to be looked into.\n"
@@ -369,12 +369,12 @@ public partial class Form1 : System.Windows.Forms.Form
         }
         Msg("Step 4A... Settings loaded from file.");
         Msg("Writing default.glo settings to Registry...");
-        // The current version is stored in globaldata before irv runs, so the values written carry
-        // the version that the next start compares against.
+        // The current version is stored in globaldata before WriteRegistryValues runs, so the values
+        // written carry the version that the next start compares against.
         globaldata->nRegisteredGloplugVersion = nGloplugVersion;
-        nIRV = Module1.irv(globaldata);  // WriteRegistryValues
+        nRegistryStatus = Module1.WriteRegistryValues(globaldata);
 
-        if (nIRV != 0)
+        if (nRegistryStatus != 0)
         {
             tmpdlgres = System.Windows.Forms.MessageBox.Show("Failure to save settings to the Registry\n"
                 + "means odds of future success is unlikely!\n"
@@ -537,13 +537,13 @@ public partial class Form1 : System.Windows.Forms.Form
         }
         
         // pull out the strings for the structs...
-        sDataStruct_xySourceString = new string(Module1.duk(&globaldata->sDateSourcew));
-        sDataStruct_xyCompileDateTime = new string(Module1.duk(&globaldata->myglobals_CompileTime));
-        sDataStruct_areaSourceString = new string(Module1.duk(&globaldata->sDateSourceg));
+        sDataStruct_xySourceString = new string(Module1.DateStringChars(&globaldata->sDateSourcew));
+        sDataStruct_xyCompileDateTime = new string(Module1.DateStringChars(&globaldata->myglobals_CompileTime));
+        sDataStruct_areaSourceString = new string(Module1.DateStringChars(&globaldata->sDateSourceg));
 
-        sDLLStruct_xyCompileDateTime = new string(Module1.duk(&dllinterface->nNextStructOffsetw));
-        sDataStruct_areaCompileDateTime = new string(Module1.duk(&dllinterface->nNextStructOffsetg));
-        sDLLStruct_xySourceString = new string(Module1.duk(&dllinterface->structdllinterfacecS0443w));
+        sDLLStruct_xyCompileDateTime = new string(Module1.DateStringChars(&dllinterface->nNextStructOffsetw));
+        sDataStruct_areaCompileDateTime = new string(Module1.DateStringChars(&dllinterface->nNextStructOffsetg));
+        sDLLStruct_xySourceString = new string(Module1.DateStringChars(&dllinterface->structdllinterfacecS0443w));
         
         gloplughelpdlg = new GloPlugHelp();
         gloplughelpdlg.Msg("Gloplug VERSION           = " + nGloplugVersion);
@@ -558,13 +558,13 @@ public partial class Form1 : System.Windows.Forms.Form
 
     } /* aboutGloPlugToolStripMenuItem_Click */
 
-    unsafe private bool Method4()
+    unsafe private bool AttachToMediaPlayer()
     {
         bool rc = true;
         HWND__* hhh;
 
         hhh = (HWND__*)this.Handle.ToInt32();
-        Module1.ise(dllinterface, hhh);
+        Module1.AttachPlugin(dllinterface, hhh);
         rc = true;
         return rc;
     }

@@ -21,7 +21,7 @@ namespace gloplug
 			globaldata = (myglobals*)myglobals.MarshalData(sizeof(myglobals), 1);
 			gd = globaldata;
 			dllinterface = (mydllinterface*)myglobals.MarshalData(sizeof(mydllinterface), 1);
-			Method4();
+			AttachToMediaPlayer();
 
 			myPenGlobal = new Pen(Color.White);
 			mySolidBrushGlobal = new SolidBrush(Color.White);
@@ -34,12 +34,12 @@ namespace gloplug
 			DateTime dtBuild = File.GetLastWriteTime(typeof(Form1).Assembly.Location);
 			sDateCompiled = dtBuild.ToString("MMM dd yyyy HH:mm:ss");
 			sDateSource = dtBuild.ToString("MMM dd yyyy");
-			Module1.dus(&globaldata->myglobals_CompileTime, sDateSource);
-			Module1.dus(&globaldata->sDateSourcew, sDateSource);
-			Module1.dus(&globaldata->sDateSourceg, sDateSource);
+			Module1.SetDateString(&globaldata->myglobals_CompileTime, sDateSource);
+			Module1.SetDateString(&globaldata->sDateSourcew, sDateSource);
+			Module1.SetDateString(&globaldata->sDateSourceg, sDateSource);
 
 			CompleteTheSetup();
-			Module1.iru(ref *globaldata);
+			Module1.ReadRegistryValues(ref *globaldata);
 			SetInitialBounds();
 		}
 

@@ -510,7 +510,7 @@ namespace gloplug
 		/// </summary>
 		unsafe private void StatsComputeAverages()
 		{
-			Module1.isj(stats);
+			Module1.StatsClearTotals(stats);
 			int n = 0;
 			double dThreshold = 1.0;
 			stats->nLessThanA = 0;

@@ -40,7 +40,7 @@ namespace gloplug
         /// Clears the shared running flag before the form's components are released. Only called on
         /// the disposing path.
         /// </summary>
-        unsafe void izo()
+        unsafe void ReleaseResources()
         {
             this.globaldata->connected = false;
             if (this.components != null)
@@ -53,11 +53,11 @@ namespace gloplug
         {
             if (disposing)
             {
-                // The finally makes sure the base form is still disposed if izo throws, for
+                // The finally makes sure the base form is still disposed if ReleaseResources throws, for
                 // example when globaldata is not set.
                 try
                 {
-                    this.izo();
+                    this.ReleaseResources();
                 }
                 finally
                 {
