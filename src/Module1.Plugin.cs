@@ -8,9 +8,9 @@ public unsafe struct mydllinterface
 {
 	public HWND__* hwndNowPlayingWindow;
 	// the plug-in's compile date, compile time and source date
-	public DateString nNextStructOffsetw;
-	public DateString nNextStructOffsetg;
-	public DateString structdllinterfacecS0443w;
+	public DateString sCompileDate;
+	public DateString sCompileTime;
+	public DateString sSourceDate;
 
 	/// <summary>
 	/// Fetches the Now Playing window into hwndNowPlayingWindow; 0 when there is one.
@@ -69,9 +69,9 @@ internal partial class Module1
 	{
 		gloplugwmp.MediaPlayer.Attach();
 		DateTime dt = gloplugwmp.MediaPlayer.BuildDate;
-		SetDateString(&d->nNextStructOffsetw, dt.ToString("MMM dd yyyy"));
-		SetDateString(&d->nNextStructOffsetg, dt.ToString("HH:mm:ss"));
-		SetDateString(&d->structdllinterfacecS0443w, dt.ToString("MMM dd yyyy"));
+		SetDateString(&d->sCompileDate, dt.ToString("MMM dd yyyy"));
+		SetDateString(&d->sCompileTime, dt.ToString("HH:mm:ss"));
+		SetDateString(&d->sSourceDate, dt.ToString("MMM dd yyyy"));
 		return 0;
 	}
 

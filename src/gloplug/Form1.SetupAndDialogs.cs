@@ -523,12 +523,12 @@ public partial class Form1 : System.Windows.Forms.Form
 
     private unsafe void aboutGloPlugToolStripMenuItem_Click(object sender, EventArgs e)
     {
-        String sDataStruct_xyCompileDateTime = null;
-        String sDataStruct_xySourceString = null;
-        String sDataStruct_areaCompileDateTime = null;
-        String sDataStruct_areaSourceString = null;
-        String sDLLStruct_xyCompileDateTime = null;
-        String sDLLStruct_xySourceString = null;
+        String sGlobalDataCompileDate = null;
+        String sGlobalDataSourceDate = null;
+        String sPluginCompileTime = null;
+        String sGlobalDataSourceDateg = null;
+        String sPluginCompileDate = null;
+        String sPluginSourceDate = null;
 
         if (globaldata->bSlideshowdlg != 0)
         {
@@ -537,22 +537,22 @@ public partial class Form1 : System.Windows.Forms.Form
         }
         
         // pull out the strings for the structs...
-        sDataStruct_xySourceString = new string(Module1.DateStringChars(&globaldata->sDateSourcew));
-        sDataStruct_xyCompileDateTime = new string(Module1.DateStringChars(&globaldata->myglobals_CompileTime));
-        sDataStruct_areaSourceString = new string(Module1.DateStringChars(&globaldata->sDateSourceg));
+        sGlobalDataSourceDate = new string(Module1.DateStringChars(&globaldata->sDateSourcew));
+        sGlobalDataCompileDate = new string(Module1.DateStringChars(&globaldata->myglobals_CompileTime));
+        sGlobalDataSourceDateg = new string(Module1.DateStringChars(&globaldata->sDateSourceg));
 
-        sDLLStruct_xyCompileDateTime = new string(Module1.DateStringChars(&dllinterface->nNextStructOffsetw));
-        sDataStruct_areaCompileDateTime = new string(Module1.DateStringChars(&dllinterface->nNextStructOffsetg));
-        sDLLStruct_xySourceString = new string(Module1.DateStringChars(&dllinterface->structdllinterfacecS0443w));
+        sPluginCompileDate = new string(Module1.DateStringChars(&dllinterface->sCompileDate));
+        sPluginCompileTime = new string(Module1.DateStringChars(&dllinterface->sCompileTime));
+        sPluginSourceDate = new string(Module1.DateStringChars(&dllinterface->sSourceDate));
         
         gloplughelpdlg = new GloPlugHelp();
         gloplughelpdlg.Msg("Gloplug VERSION           = " + nGloplugVersion);
         gloplughelpdlg.Msg("Gloplug Main Compile Date = " + sDateCompiled);
         gloplughelpdlg.Msg("Gloplug Main Source  Date = " + sDateSource);
-        gloplughelpdlg.Msg("Gloplug globaldata compile  Date = " + sDataStruct_xyCompileDateTime + " " + sDataStruct_areaCompileDateTime);
-        gloplughelpdlg.Msg("Gloplug globaldata source   Date = " + sDataStruct_xySourceString);
-        gloplughelpdlg.Msg("Gloplug dllinterface compile  Date = " + sDLLStruct_xyCompileDateTime + " " + sDataStruct_areaCompileDateTime);
-        gloplughelpdlg.Msg("Gloplug dllinterface source   Date = " + sDLLStruct_xySourceString);
+        gloplughelpdlg.Msg("Gloplug globaldata compile  Date = " + sGlobalDataCompileDate + " " + sPluginCompileTime);
+        gloplughelpdlg.Msg("Gloplug globaldata source   Date = " + sGlobalDataSourceDate);
+        gloplughelpdlg.Msg("Gloplug dllinterface compile  Date = " + sPluginCompileDate + " " + sPluginCompileTime);
+        gloplughelpdlg.Msg("Gloplug dllinterface source   Date = " + sPluginSourceDate);
         gloplughelpdlg.ShowDialog();
         gloplughelpdlg.Dispose();
 
