@@ -16,15 +16,9 @@ internal partial class Module1
 		string @string;
 		RegistryKey registryKey;
 		int result;
-		RegistryKey _registryKey;
-		_registryKey = null;
-		registryKey = null;
-		_object = null;
-		@string = null;
-		_registryKey = Registry.CurrentUser;
 		// The key is opened read-only, so this method never creates or changes settings. A null
 		// result means the key does not exist for the current user.
-		registryKey = _registryKey.OpenSubKey("Software\\gloplug", false);
+		registryKey = Registry.CurrentUser.OpenSubKey("Software\\gloplug", false);
 		if (registryKey == null)
 		{
 			// The user's OK or Cancel choice is not acted on here; both paths return -1.

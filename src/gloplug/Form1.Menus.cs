@@ -219,8 +219,6 @@ namespace gloplug
 
 		private void savetoTheRegistry_Click( object sender, System.EventArgs e )
 		{
-			int n = 0;
-			n++;
 			WriteConfigDataToRegistry();
 		}
 

@@ -433,7 +433,7 @@ public partial class Form1 : System.Windows.Forms.Form
         {
             return;
         }
-        nBoundsX = (int)(Int32)tmpobj;
+        nBoundsX = (int)tmpobj;
 
 
         tmpobj = (ValueType)GloPluginterface_key.GetValue("nBoundsY");
@@ -441,14 +441,14 @@ public partial class Form1 : System.Windows.Forms.Form
         {
             return;
         }
-        nBoundsY = (int)(Int32)tmpobj;
+        nBoundsY = (int)tmpobj;
 
         tmpobj = (ValueType)GloPluginterface_key.GetValue("nBoundsW");
         if (tmpobj == null)
         {
             return;
         }
-        nBoundsW = (int)(Int32)tmpobj;
+        nBoundsW = (int)tmpobj;
 
 
         tmpobj = (ValueType)GloPluginterface_key.GetValue("nBoundsH");
@@ -456,7 +456,7 @@ public partial class Form1 : System.Windows.Forms.Form
         {
             return;
         }
-        nBoundsH = (int)(Int32)tmpobj;
+        nBoundsH = (int)tmpobj;
 
         // A saved size that is both wider than 1000 and taller than 700 is replaced by 800x500 at
         // the screen origin. For example, 1200x800 becomes 0,0,800,500, but 1200x600 is kept as
@@ -478,7 +478,6 @@ public partial class Form1 : System.Windows.Forms.Form
     /// </summary>
     private void StoreCurrentBoundsInRegistry()
     {
-        int zap;
         RegistryKey GloPluginterface_key, CurrentUser = null;
         GloPluginterface_key = null;
 
@@ -510,14 +509,10 @@ public partial class Form1 : System.Windows.Forms.Form
         nBoundsW = Size.Width;
         nBoundsH = Size.Height;
 
-        zap = (int)nBoundsX;
-        GloPluginterface_key.SetValue("nBoundsX", zap);
-        zap = (int)nBoundsY;
-        GloPluginterface_key.SetValue("nBoundsY", zap);
-        zap = (int)nBoundsW;
-        GloPluginterface_key.SetValue("nBoundsW", zap);
-        zap = (int)nBoundsH;
-        GloPluginterface_key.SetValue("nBoundsH", zap);
+        GloPluginterface_key.SetValue("nBoundsX", nBoundsX);
+        GloPluginterface_key.SetValue("nBoundsY", nBoundsY);
+        GloPluginterface_key.SetValue("nBoundsW", nBoundsW);
+        GloPluginterface_key.SetValue("nBoundsH", nBoundsH);
         GloPluginterface_key.Close();
     }  /*  StoreCurrentBoundsInRegistry() */
 
@@ -560,13 +555,8 @@ public partial class Form1 : System.Windows.Forms.Form
 
     unsafe private bool AttachToMediaPlayer()
     {
-        bool rc = true;
-        HWND__* hhh;
-
-        hhh = (HWND__*)this.Handle.ToInt32();
-        Module1.AttachPlugin(dllinterface, hhh);
-        rc = true;
-        return rc;
+        Module1.AttachPlugin(dllinterface, (HWND__*)this.Handle.ToInt32());
+        return true;
     }
 
 
@@ -575,9 +565,7 @@ public partial class Form1 : System.Windows.Forms.Form
     /// </summary>
     unsafe private bool OkToDrawNowPlaying()
     {
-        bool rc = true;
-
-        return rc;
+        return true;
     }/*OkToDrawNowPlaying*/
 
     /// <summary>
