@@ -1,11 +1,8 @@
 using System;
 using Microsoft.Win32;
 
-using System.Windows;
 using System.Drawing;
-using System.Data;
 using System.Windows.Forms;
-using System.Windows.Forms.VisualStyles;
 
 namespace gloplug
 {
