@@ -303,7 +303,7 @@ public partial class Form1 : System.Windows.Forms.Form
             }
             else
             {
-                nVersionFromRegistry = (int)(Int32)tmpobj;
+                nVersionFromRegistry = (int)tmpobj;
             }
             GloPluginterface_key.Close();
             Msg("    nGloplugVersion = " + nGloplugVersion);
